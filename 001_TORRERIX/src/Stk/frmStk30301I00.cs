@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TORRERIX.Common;
-using TORRERIX.Wip;
 
 namespace TORRERIX.Stk
 {

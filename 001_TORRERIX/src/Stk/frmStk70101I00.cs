@@ -6,6 +6,7 @@ namespace TORRERIX.Stk
     using System.Security;
     using System.Windows.Forms;
     using TORRERIX.Common;
+    using MessageBox = TORRERIX.MessageBox;
 
     /// <summary>
     /// Stock move screen. The user enters a source location, then scans an item to load its code,
@@ -87,7 +88,7 @@ namespace TORRERIX.Stk
 
                 sItemCd = "";
                 // The converted value, not the raw scanned text, is sent as P_BARCODE_ITEM.
-                sItemCd = clsCmnFunc.fnGetItemCdSELNEVEL(txtItemBarcode.Text);
+                sItemCd = clsCmnFunc.fnGetItemCdCANON(txtItemBarcode.Text);
 
                 result = this.funSearchList(clsGlobal._systemID, "STK70101I00_S01", new string[] { clsGlobal._centerCD, 
                                                                                                    clsGlobal._custCD, 
