@@ -140,12 +140,18 @@ namespace TORRERIX
         {
             _URL = Url;
             _datasend = data;
+            // Blocks the caller until the worker closes the form. The worker is started in
+            // OnShown, once the dialog has its window, so that the close it posts always reaches
+            // the dialog; ResultXML and RasError are settled when Call returns.
+            ShowDialog();
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
             ThreadStart sendDataStart = new ThreadStart(this.SendDataXML);
             _thread = new Thread(sendDataStart);
             _thread.Start();
-            // Blocks the caller until the worker closes the form. The worker is started first, so
-            // ResultXML and RasError are settled when Call returns.
-            ShowDialog();
         }
 
         public void SendDataXML()

@@ -55,13 +55,12 @@ namespace TORRERIX.Inb
 
 
         /// <summary>
-        /// Fills the production-year combo with the eight years 2010 to 2017 and selects the one
-        /// matching the first four characters of _sysdt. If that year is not in the list,
-        /// liRowNumber stays 0 and 2010 is selected.
+        /// Fills the production-year combo with the eight years up to the year of _sysdt and
+        /// selects the one matching the first four characters of _sysdt.
         /// </summary>
         private void funGetYYYY()
         {
-            int liCnt=2010,li=0,liRowNumber=0;
+            int liCnt=int.Parse(TORRERIX.Common.clsGlobal._sysdt.Substring(0, 4)) - 7,li=0,liRowNumber=0;
             for (li = 0; li < 8; li++)
             {
                 cboYYYY.Items.Add(liCnt.ToString());
