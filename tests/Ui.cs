@@ -147,6 +147,14 @@ namespace TORRERIX.Tests
             return e;
         }
 
+        /// <summary>Taps row i of a list, as the screen's SelectedIndexChanged reads it.</summary>
+        protected static void Choose(Form form, string list, int i)
+        {
+            ListView view = Get<ListView>(form, list);
+            view.Items[i].Focused = true;
+            view.Items[i].Selected = true;
+        }
+
         protected static void Click(Form form, string button)
         {
             Call(form, button + "_Click", Get<Control>(form, button), EventArgs.Empty);

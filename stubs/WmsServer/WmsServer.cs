@@ -460,10 +460,10 @@ namespace WmsServer
 
         private string Inb40301S01(Dictionary<string, string> p)
         {
-            return List(new[] { "INB_DATE", "ITEM_NM", "LEFT_QTY", "LOC_CD", "ITEM_CD", "INBOUND_SEQ" },
+            return List(new[] { "MADE_DATE", "ITEM_NM", "LEFT_QTY", "LOC_CD", "ITEM_CD", "INBOUND_SEQ" },
                         ItemsByBarcode(p).SelectMany(item => Of("PUTAWAY", p)
                             .Where(r => r["ITEM_CD"] == item["ITEM_CD"] && r.Int("LEFT_QTY") > 0)
-                            .Select(r => new[] { r["INB_DATE"], item["ITEM_NM"], r["LEFT_QTY"], item["LOC_CD"], r["ITEM_CD"], r["INBOUND_SEQ"] })));
+                            .Select(r => new[] { r["MADE_DATE"], item["ITEM_NM"], r["LEFT_QTY"], item["LOC_CD"], r["ITEM_CD"], r["INBOUND_SEQ"] })));
         }
 
         private string Inb40301P01(Dictionary<string, string> p)

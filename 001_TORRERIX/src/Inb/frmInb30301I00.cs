@@ -454,7 +454,7 @@ namespace TORRERIX.Inb
 				//----------------------------------
 				// List 항목 초기화
 				//----------------------------------
-				lstStkMoveList.Items.Clear();
+				funSelectInitilaize();
 
 				//----------------------------------
 				// 리스트 Data Fetch
