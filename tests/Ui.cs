@@ -57,7 +57,9 @@ namespace TORRERIX.Tests
 
         private void Answer(object sender, EventArgs e)
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
+            if (forms.Any(f => f is frmXML)) return;
+            foreach (Form form in forms)
             {
                 if (!form.Visible || !form.Modal || form is frmXML || !handled.Add(form)) continue;
                 if (form is MessageBox)

@@ -26,11 +26,6 @@ namespace TORRERIX.Out
         public frmOut30102S00()
         {
             InitializeComponent();
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
             funSelectItem();
         }
 
