@@ -84,7 +84,9 @@ namespace TORRERIX.Tests
                 }
                 else
                 {
-                    OnDialog(form);
+                    // Run outside this tick, so that the dialogs OnDialog opens are answered too.
+                    Form dialog = form;
+                    form.BeginInvoke(new Action(() => OnDialog(dialog)));
                 }
             }
         }

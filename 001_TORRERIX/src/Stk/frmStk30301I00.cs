@@ -63,7 +63,7 @@ namespace TORRERIX.Stk
                 else
                 {
                     // 로케이션
-                    lstStkMoveList.Items.Clear();
+                    funSelectInitilaize();
                     bool blnSearchList;
 
                     string systemID = clsGlobal._systemID;

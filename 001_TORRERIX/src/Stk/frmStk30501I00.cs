@@ -115,8 +115,8 @@ namespace TORRERIX.Stk
 					return false;
 				}
 
-				/// LIST BOX 를 지운다.
-				lstStkMoveList.Items.Clear();
+				/// 이전 선택과 LIST BOX 를 지운다.
+				funSelectInitilaize();
 
 
 				
