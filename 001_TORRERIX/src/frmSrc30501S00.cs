@@ -279,7 +279,7 @@ namespace TORRERIX.Src
             this.txtItemNm.Text = "";
             this.txtQtyInBox.Text = "";
             this.txtBoxYn.Text = "";
-            this.txtLocCd.Text = "";
+            this.txtStdLocCd.Text = "";
             this.txtNote.Text = "";
             this.txtItemBarcode.Text = "";
 
