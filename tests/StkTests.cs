@@ -43,8 +43,6 @@ namespace TORRERIX.Tests
                 Click(dialog, "btnExit");
             };
             Click(form, "btnConfirm");
-            Assert.True(clsGlobal.ACTIVE);
-            Call(form, "frmStk0101_Activated", form, EventArgs.Empty);
             Assert.False(clsGlobal.ACTIVE);
 
             Assert.Equal(new[] { "CM000401:1", "CM000402:1" }, Lines(form, "lstRstList").Select(r => r[1] + ":" + r[9]));

@@ -485,6 +485,8 @@ namespace TORRERIX.Stk
 		/// ACTIVE is cleared in the constructor and checked here, so the list is cleared and
 		/// queried again only when ACTIVE has been set to true while this form was in the
 		/// background.
+		/// It is also called when frmStk0102 returns, since Mono under X does not activate the
+		/// form again when the dialog closes.
 		/// </summary>
 		private void frmStk0101_Activated(object sender, System.EventArgs e)
 		{
@@ -584,7 +586,7 @@ namespace TORRERIX.Stk
 			// An empty map means no row has been selected since the last clear, so the detail
 			// screen is not opened.
 			if (pLIST_SELECT.Count != 0)
-				using (frmStk0102 fInstance = new frmStk0102(pLIST_SELECT)) { fInstance.ShowDialog(); fInstance.Dispose(); }
+				using (frmStk0102 fInstance = new frmStk0102(pLIST_SELECT)) { fInstance.ShowDialog(); fInstance.Dispose(); frmStk0101_Activated(this, EventArgs.Empty); }
 			else
 				using (MessageBox messageBox = new MessageBox(false, "대상 상품을 선택해주십시오.")) { messageBox.ShowDialog(); }
 		}
