@@ -872,7 +872,7 @@ namespace TORRERIX.Stk
 			}
 		}
         
-		private string[] funStk0102P01(string as_systemID, string as_sqlID, params string[] as_params)
+		internal static string[] funStk0102P01(string as_systemID, string as_sqlID, params string[] as_params)
 		{
 			using (frmXML fx = new frmXML())
 			{

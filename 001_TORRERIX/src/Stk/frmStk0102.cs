@@ -66,7 +66,7 @@ namespace TORRERIX.Stk
                 return;
             }
 
-            string[] retStr = funStk0102P01(clsGlobal._systemID, "STK0102P01_CANON",
+            string[] retStr = frmStk0101.funStk0102P01(clsGlobal._systemID, "STK0102P01_CANON",
                                             pLIST_SELECT["DG_ID"],
                                             clsGlobal._custCD,
                                             clsGlobal._sysdt,
@@ -94,37 +94,6 @@ namespace TORRERIX.Stk
             }
             txtSerialNo.Focus();
             txtSerialNo.SelectAll();
-        }
-
-        private string[] funStk0102P01(string as_systemID, string as_sqlID, params string[] as_params)
-        {
-            using (frmXML fx = new frmXML())
-            {
-                fx.Call(clsGlobal._addrXML
-                        , "compression=false&request=<request><systemId>" + as_systemID + "</systemId><sqlId>" + as_sqlID +
-                        "</sqlId><parameterList><parameter><P_DG_ID>" + as_params[0] +
-                        "</P_DG_ID><P_CUST_CD>" + as_params[1] +
-                        "</P_CUST_CD><P_REQ_DT>" + as_params[2] +
-                        "</P_REQ_DT><P_ROUTE_TRIP>" + as_params[3] +
-                        "</P_ROUTE_TRIP><P_CUST_ORDER_NO>" + as_params[4] +
-                        "</P_CUST_ORDER_NO><P_ITEM_CD>" + as_params[5] +
-                        "</P_ITEM_CD><P_SERIAL_NO>" + as_params[6] +
-                        "</P_SERIAL_NO><P_USER_ID>" + as_params[7] +
-                        "</P_USER_ID></parameter></parameterList></request>", "전송중...");
-
-                if (fx.RasError) { return null; }
-                if (fx.ResultXML == null) { return null; }
-
-                // [i,0] 은 출력 이름, [i,1] 은 값입니다.
-                string[] retStr = new string[fx.ResultXML.GetLength(0)];
-                for (int i = 0; i < retStr.Length; i++)
-                {
-                    if (fx.ResultXML[i, 0] == "O_MSG1") retStr[0] = fx.ResultXML[i, 1];
-                    else if (fx.ResultXML[i, 0] == "O_MSG2") retStr[1] = fx.ResultXML[i, 1];
-                    else if (fx.ResultXML[i, 0] == "O_MSG3") retStr[2] = fx.ResultXML[i, 1];
-                }
-                return retStr;
-            }
         }
 
         /// <summary> 사용하는 모든 리소스를 정리합니다.</summary>
