@@ -33,7 +33,7 @@ namespace TORRERIX.Tests
             {
                 button.PerformClick();
             }
-            Assert.Equal(new[] { "입고검수", "반품입고", "적치", "생산재입고", "frmOut30101I00", "상차검수", "출고검수", "기번관리", "기번검수",
+            Assert.Equal(new[] { "입고검수", "반품입고", "적치", "생산재입고", "frmOut30101I00", "상차검수", "출고검수", "기번관리",
                                  "재고이동일괄", "적치", "수시보충", "재고이동", "상품정보변경", "상품별로케이션조회", "상품정보조회", "상품별재고조회" }, screens);
             Assert.Empty(Messages);
         }

@@ -32,7 +32,6 @@ namespace TORRERIX
             funAddMenu("상차검수(택배)", delegate { return new Out.frmOutUpload(); });
             funAddMenu("출고검수", delegate { return new Out.frmOutChk(); });
             funAddMenu("기번관리", delegate { return new Stk.frmStk0101(); });
-            funAddMenu("기번내역", delegate { return new Stk.frmStk0103(); });
             funAddMenu("재고이동(LOC)", delegate { return new Stk.frmStk30201I00(); });
             funAddMenu("보충", delegate { return new Stk.frmStk30301I00(); });
             funAddMenu("수시보충", delegate { return new Stk.frmStk30501I00(); });
