@@ -61,6 +61,12 @@ namespace TORRERIX.Tests
             Type(form, "txtMadeDate", "0101");
             Type(form, "txtEaQty", "0");
             Click(form, "btnConfirm");
+            Picks.Enqueue(1);
+            Enter(form, "txtShopNm", "캐논");
+            Assert.Equal("", Text(form, "cboWorkNo"));
+            Enter(form, "txtItemBarcode", "PP000301");
+            Type(form, "txtMadeDate", "0101");
+            Enter(form, "txtEaQty", "3");
             Picks.Enqueue(-1);
             Enter(form, "txtShopNm", "캐논");
 
@@ -68,7 +74,7 @@ namespace TORRERIX.Tests
             {
                 "작업번호가 선택되지 않았습니다.", "생산일자 형식이 잘못되었습니다.", "생산일자 형식이 잘못되었습니다.",
                 "생산월일은 네자리로 입력하십시오.(MMDD)", "숫자만 입력하실 수 있습니다.", "검수수량을 확인하십시오.",
-                "입고처가 선택되지 않았습니다."
+                "작업번호가 선택되지 않았습니다.", "입고처가 선택되지 않았습니다."
             }, Messages);
             Assert.Empty(Wms.Data["INB_CHECK"]);
         }
@@ -91,9 +97,14 @@ namespace TORRERIX.Tests
             Click(form, "btnConfirm");
             Type(form, "txtEaQty", "");
             Click(form, "btnConfirm");
+            Click(form, "btnInitialize");
+            Assert.Equal("", Text(form, "cboWorkNo"));
+            Enter(form, "txtShopCd", "R200");
+            Enter(form, "txtItemBarcode", "8801000001011");
+            Enter(form, "txtEaQty", "2");
 
-            Assert.Equal(new[] { "정상 처리되었습니다.", "정상 처리되었습니다.", "정상 처리되었습니다.", "상품 바코드들 스캔하십시오." }, Messages);
-            Assert.Equal(new[] { "IC000101:4", "CM000401:1" }, Rows("RET_CHECK", "TRANS_NO", "R001").Select(r => r["ITEM_CD"] + ":" + r["RET_QTY"]));
+            Assert.Equal(new[] { "정상 처리되었습니다.", "정상 처리되었습니다.", "정상 처리되었습니다.", "상품 바코드들 스캔하십시오.", "작업번호가 선택되지 않았습니다." }, Messages);
+            Assert.Equal(new[] { "IC000101:4", "CM000401:1" }, Wms.Data["RET_CHECK"].Select(r => r["ITEM_CD"] + ":" + r["RET_QTY"]));
         }
 
         [Fact]

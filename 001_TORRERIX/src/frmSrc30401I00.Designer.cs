@@ -241,6 +241,7 @@ namespace TORRERIX.Src
             // 
             // cboBoxYn
             // 
+            this.cboBoxYn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboBoxYn.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular);
             this.cboBoxYn.Location = new System.Drawing.Point(78, 135);
             this.cboBoxYn.Name = "cboBoxYn";

@@ -1347,6 +1347,7 @@ namespace TORRERIX.Inb
             // 
             // cboWorkNo
             // 
+            this.cboWorkNo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboWorkNo.Location = new System.Drawing.Point(80, 84);
             this.cboWorkNo.Name = "cboWorkNo";
             this.cboWorkNo.Size = new System.Drawing.Size(146, 23);
@@ -1363,6 +1364,7 @@ namespace TORRERIX.Inb
             // 
             // cboYYYY
             // 
+            this.cboYYYY.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboYYYY.Location = new System.Drawing.Point(80, 197);
             this.cboYYYY.Name = "cboYYYY";
             this.cboYYYY.Size = new System.Drawing.Size(71, 23);

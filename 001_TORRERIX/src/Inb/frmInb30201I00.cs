@@ -678,6 +678,7 @@ namespace TORRERIX.Inb{
 			// 
 			// cboWorkNo
 			// 
+			this.cboWorkNo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboWorkNo.Location = new System.Drawing.Point(80, 64);
 			this.cboWorkNo.Name = "cboWorkNo";
 			this.cboWorkNo.Size = new System.Drawing.Size(146, 23);

@@ -449,6 +449,7 @@ namespace TORRERIX.Out
             // 
             // cboDlvCenter
             // 
+            this.cboDlvCenter.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboDlvCenter.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular);
             this.cboDlvCenter.Location = new System.Drawing.Point(80, 39);
             this.cboDlvCenter.Name = "cboDlvCenter";

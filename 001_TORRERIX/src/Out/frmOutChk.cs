@@ -219,6 +219,7 @@ namespace TORRERIX.Out
             // 
             // cboTransNo
             // 
+            this.cboTransNo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTransNo.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular);
             this.cboTransNo.Location = new System.Drawing.Point(75, 65);
             this.cboTransNo.Name = "cboTransNo";
