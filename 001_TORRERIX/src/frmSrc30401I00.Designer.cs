@@ -65,7 +65,7 @@ namespace TORRERIX.Src
             this.lblQtyInBox.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblQtyInBox.Location = new System.Drawing.Point(4, 120);
             this.lblQtyInBox.Name = "lblQtyInBox";
-            this.lblQtyInBox.Size = new System.Drawing.Size(69, 13);
+            this.lblQtyInBox.Size = new System.Drawing.Size(69, 15);
             this.lblQtyInBox.Text = "입수수량";
             this.lblQtyInBox.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -74,7 +74,7 @@ namespace TORRERIX.Src
             this.lblLocCdInb.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblLocCdInb.Location = new System.Drawing.Point(4, 186);
             this.lblLocCdInb.Name = "lblLocCdInb";
-            this.lblLocCdInb.Size = new System.Drawing.Size(69, 13);
+            this.lblLocCdInb.Size = new System.Drawing.Size(69, 15);
             this.lblLocCdInb.Text = "피킹 LOC";
             this.lblLocCdInb.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -83,7 +83,7 @@ namespace TORRERIX.Src
             this.lblLocCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblLocCd.Location = new System.Drawing.Point(4, 163);
             this.lblLocCd.Name = "lblLocCd";
-            this.lblLocCd.Size = new System.Drawing.Size(69, 13);
+            this.lblLocCd.Size = new System.Drawing.Size(69, 15);
             this.lblLocCd.Text = "보관 LOC";
             this.lblLocCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -184,7 +184,7 @@ namespace TORRERIX.Src
             this.lblBoxYn.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblBoxYn.Location = new System.Drawing.Point(4, 142);
             this.lblBoxYn.Name = "lblBoxYn";
-            this.lblBoxYn.Size = new System.Drawing.Size(69, 13);
+            this.lblBoxYn.Size = new System.Drawing.Size(69, 15);
             this.lblBoxYn.Text = "단합구분";
             this.lblBoxYn.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -193,7 +193,7 @@ namespace TORRERIX.Src
             this.lblItemCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblItemCd.Location = new System.Drawing.Point(4, 73);
             this.lblItemCd.Name = "lblItemCd";
-            this.lblItemCd.Size = new System.Drawing.Size(69, 13);
+            this.lblItemCd.Size = new System.Drawing.Size(69, 15);
             this.lblItemCd.Text = "상품코드";
             this.lblItemCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -202,7 +202,7 @@ namespace TORRERIX.Src
             this.lblITEM_BARCODE.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblITEM_BARCODE.Location = new System.Drawing.Point(4, 44);
             this.lblITEM_BARCODE.Name = "lblITEM_BARCODE";
-            this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 13);
+            this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 15);
             this.lblITEM_BARCODE.Text = "상품바코드";
             this.lblITEM_BARCODE.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -234,7 +234,7 @@ namespace TORRERIX.Src
             this.label2.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.label2.Location = new System.Drawing.Point(4, 207);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(69, 13);
+            this.label2.Size = new System.Drawing.Size(69, 15);
             this.label2.Text = "최대보관량";
             this.label2.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.label2.Visible = false;

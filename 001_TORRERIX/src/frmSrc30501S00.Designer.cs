@@ -73,7 +73,7 @@ namespace TORRERIX.Src
             this.lblQtyInBox.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblQtyInBox.Location = new System.Drawing.Point(11, 141);
             this.lblQtyInBox.Name = "lblQtyInBox";
-            this.lblQtyInBox.Size = new System.Drawing.Size(69, 13);
+            this.lblQtyInBox.Size = new System.Drawing.Size(69, 15);
             this.lblQtyInBox.Text = "입수수량";
             this.lblQtyInBox.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -82,7 +82,7 @@ namespace TORRERIX.Src
             this.lblLocCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblLocCd.Location = new System.Drawing.Point(11, 162);
             this.lblLocCd.Name = "lblLocCd";
-            this.lblLocCd.Size = new System.Drawing.Size(69, 13);
+            this.lblLocCd.Size = new System.Drawing.Size(69, 15);
             this.lblLocCd.Text = "기본 LOC";
             this.lblLocCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -145,7 +145,7 @@ namespace TORRERIX.Src
             this.lblBoxYn.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblBoxYn.Location = new System.Drawing.Point(123, 139);
             this.lblBoxYn.Name = "lblBoxYn";
-            this.lblBoxYn.Size = new System.Drawing.Size(69, 13);
+            this.lblBoxYn.Size = new System.Drawing.Size(69, 15);
             this.lblBoxYn.Text = "박스여부";
             this.lblBoxYn.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -154,7 +154,7 @@ namespace TORRERIX.Src
             this.lblItemCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblItemCd.Location = new System.Drawing.Point(11, 94);
             this.lblItemCd.Name = "lblItemCd";
-            this.lblItemCd.Size = new System.Drawing.Size(69, 13);
+            this.lblItemCd.Size = new System.Drawing.Size(69, 15);
             this.lblItemCd.Text = "상품코드";
             this.lblItemCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -163,7 +163,7 @@ namespace TORRERIX.Src
             this.lblITEM_BARCODE.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblITEM_BARCODE.Location = new System.Drawing.Point(11, 65);
             this.lblITEM_BARCODE.Name = "lblITEM_BARCODE";
-            this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 13);
+            this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 15);
             this.lblITEM_BARCODE.Text = "상품바코드";
             this.lblITEM_BARCODE.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -210,7 +210,7 @@ namespace TORRERIX.Src
             this.label2.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.label2.Location = new System.Drawing.Point(11, 42);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(69, 13);
+            this.label2.Size = new System.Drawing.Size(69, 15);
             this.label2.Text = "로케이션";
             this.label2.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 

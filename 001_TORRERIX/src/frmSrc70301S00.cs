@@ -460,7 +460,7 @@ namespace TORRERIX.Src
 			this.lblITEM_BARCODE.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblITEM_BARCODE.Location = new System.Drawing.Point(10, 45);
 			this.lblITEM_BARCODE.Name = "lblITEM_BARCODE";
-			this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 13);
+			this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 15);
 			this.lblITEM_BARCODE.Text = "상품바코드";
 			// 
 			// txtItemBarcode
@@ -567,7 +567,7 @@ namespace TORRERIX.Src
 			this.lblItemCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblItemCd.Location = new System.Drawing.Point(10, 77);
 			this.lblItemCd.Name = "lblItemCd";
-			this.lblItemCd.Size = new System.Drawing.Size(69, 13);
+			this.lblItemCd.Size = new System.Drawing.Size(69, 15);
 			this.lblItemCd.Text = "상품코드";
 			this.lblItemCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 

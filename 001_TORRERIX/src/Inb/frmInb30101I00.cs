@@ -1205,7 +1205,7 @@ namespace TORRERIX.Inb
             this.lblEaQty.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblEaQty.Location = new System.Drawing.Point(17, 231);
             this.lblEaQty.Name = "lblEaQty";
-            this.lblEaQty.Size = new System.Drawing.Size(56, 12);
+            this.lblEaQty.Size = new System.Drawing.Size(56, 15);
             this.lblEaQty.Text = "검수수량";
             this.lblEaQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -1234,7 +1234,7 @@ namespace TORRERIX.Inb
             this.lblMadeDate.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblMadeDate.Location = new System.Drawing.Point(13, 203);
             this.lblMadeDate.Name = "lblMadeDate";
-            this.lblMadeDate.Size = new System.Drawing.Size(60, 12);
+            this.lblMadeDate.Size = new System.Drawing.Size(60, 15);
             this.lblMadeDate.Text = "생산일자";
             this.lblMadeDate.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -1262,7 +1262,7 @@ namespace TORRERIX.Inb
             this.lblItemCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblItemCd.Location = new System.Drawing.Point(4, 155);
             this.lblItemCd.Name = "lblItemCd";
-            this.lblItemCd.Size = new System.Drawing.Size(69, 12);
+            this.lblItemCd.Size = new System.Drawing.Size(69, 15);
             this.lblItemCd.Text = "상품코드";
             this.lblItemCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -1306,7 +1306,7 @@ namespace TORRERIX.Inb
             this.lblITEM_BARCODE.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblITEM_BARCODE.Location = new System.Drawing.Point(4, 117);
             this.lblITEM_BARCODE.Name = "lblITEM_BARCODE";
-            this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 13);
+            this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 15);
             this.lblITEM_BARCODE.Text = "상품바코드";
             this.lblITEM_BARCODE.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -1358,7 +1358,7 @@ namespace TORRERIX.Inb
             this.lblWorkNo.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblWorkNo.Location = new System.Drawing.Point(8, 90);
             this.lblWorkNo.Name = "lblWorkNo";
-            this.lblWorkNo.Size = new System.Drawing.Size(63, 13);
+            this.lblWorkNo.Size = new System.Drawing.Size(63, 15);
             this.lblWorkNo.Text = "작업번호";
             this.lblWorkNo.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -1375,7 +1375,7 @@ namespace TORRERIX.Inb
             this.label2.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.label2.Location = new System.Drawing.Point(16, 43);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(56, 12);
+            this.label2.Size = new System.Drawing.Size(56, 15);
             this.label2.Text = "입고처";
             this.label2.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 

@@ -662,7 +662,7 @@ namespace TORRERIX.Inb{
 			this.label2.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.label2.Location = new System.Drawing.Point(16, 43);
 			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(56, 12);
+			this.label2.Size = new System.Drawing.Size(56, 15);
 			this.label2.Text = "반품처";
 			this.label2.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -690,7 +690,7 @@ namespace TORRERIX.Inb{
 			this.lblWorkNo.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblWorkNo.Location = new System.Drawing.Point(8, 70);
 			this.lblWorkNo.Name = "lblWorkNo";
-			this.lblWorkNo.Size = new System.Drawing.Size(63, 13);
+			this.lblWorkNo.Size = new System.Drawing.Size(63, 15);
 			this.lblWorkNo.Text = "작업번호";
 			this.lblWorkNo.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -739,7 +739,7 @@ namespace TORRERIX.Inb{
 			this.lblEaQty.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblEaQty.Location = new System.Drawing.Point(17, 186);
 			this.lblEaQty.Name = "lblEaQty";
-			this.lblEaQty.Size = new System.Drawing.Size(56, 12);
+			this.lblEaQty.Size = new System.Drawing.Size(56, 15);
 			this.lblEaQty.Text = "검수수량";
 			this.lblEaQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -777,7 +777,7 @@ namespace TORRERIX.Inb{
 			this.lblItemCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblItemCd.Location = new System.Drawing.Point(4, 136);
 			this.lblItemCd.Name = "lblItemCd";
-			this.lblItemCd.Size = new System.Drawing.Size(69, 12);
+			this.lblItemCd.Size = new System.Drawing.Size(69, 15);
 			this.lblItemCd.Text = "상품코드";
 			this.lblItemCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -821,7 +821,7 @@ namespace TORRERIX.Inb{
 			this.lblITEM_BARCODE.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblITEM_BARCODE.Location = new System.Drawing.Point(4, 97);
 			this.lblITEM_BARCODE.Name = "lblITEM_BARCODE";
-			this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 13);
+			this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 15);
 			this.lblITEM_BARCODE.Text = "상품바코드";
 			this.lblITEM_BARCODE.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 

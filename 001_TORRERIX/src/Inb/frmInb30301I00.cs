@@ -191,7 +191,7 @@ namespace TORRERIX.Inb
 			this.lblItemCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblItemCd.Location = new System.Drawing.Point(4, 74);
 			this.lblItemCd.Name = "lblItemCd";
-			this.lblItemCd.Size = new System.Drawing.Size(69, 12);
+			this.lblItemCd.Size = new System.Drawing.Size(69, 15);
 			this.lblItemCd.Text = "상품코드";
 			this.lblItemCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -235,7 +235,7 @@ namespace TORRERIX.Inb
 			this.lblITEM_BARCODE.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblITEM_BARCODE.Location = new System.Drawing.Point(4, 43);
 			this.lblITEM_BARCODE.Name = "lblITEM_BARCODE";
-			this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 13);
+			this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 15);
 			this.lblITEM_BARCODE.Text = "상품바코드";
 			this.lblITEM_BARCODE.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -336,7 +336,7 @@ namespace TORRERIX.Inb
 			this.lblLoc.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblLoc.Location = new System.Drawing.Point(14, 121);
 			this.lblLoc.Name = "lblLoc";
-			this.lblLoc.Size = new System.Drawing.Size(60, 12);
+			this.lblLoc.Size = new System.Drawing.Size(60, 15);
 			this.lblLoc.Text = "기본/일자";
 			this.lblLoc.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -345,7 +345,7 @@ namespace TORRERIX.Inb
 			this.lblToLoc.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblToLoc.Location = new System.Drawing.Point(4, 121);
 			this.lblToLoc.Name = "lblToLoc";
-			this.lblToLoc.Size = new System.Drawing.Size(69, 12);
+			this.lblToLoc.Size = new System.Drawing.Size(69, 15);
 			this.lblToLoc.Text = "로케이션";
 			this.lblToLoc.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -354,7 +354,7 @@ namespace TORRERIX.Inb
 			this.lblEaQty.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblEaQty.Location = new System.Drawing.Point(4, 144);
 			this.lblEaQty.Name = "lblEaQty";
-			this.lblEaQty.Size = new System.Drawing.Size(69, 12);
+			this.lblEaQty.Size = new System.Drawing.Size(69, 15);
 			this.lblEaQty.Text = "일자/수량";
 			this.lblEaQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 

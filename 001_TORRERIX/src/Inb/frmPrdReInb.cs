@@ -104,7 +104,7 @@ namespace TORRERIX.Inb
 			this.lblReEaQty.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblReEaQty.Location = new System.Drawing.Point(6, 200);
 			this.lblReEaQty.Name = "lblReEaQty";
-			this.lblReEaQty.Size = new System.Drawing.Size(70, 12);
+			this.lblReEaQty.Size = new System.Drawing.Size(70, 15);
 			this.lblReEaQty.Text = "재입고낱개";
 			this.lblReEaQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -131,7 +131,7 @@ namespace TORRERIX.Inb
 			this.lblReBoxQty.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblReBoxQty.Location = new System.Drawing.Point(6, 172);
 			this.lblReBoxQty.Name = "lblReBoxQty";
-			this.lblReBoxQty.Size = new System.Drawing.Size(70, 12);
+			this.lblReBoxQty.Size = new System.Drawing.Size(70, 15);
 			this.lblReBoxQty.Text = "재입고박스";
 			this.lblReBoxQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -149,7 +149,7 @@ namespace TORRERIX.Inb
 			this.lblQtyInBox.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblQtyInBox.Location = new System.Drawing.Point(17, 141);
 			this.lblQtyInBox.Name = "lblQtyInBox";
-			this.lblQtyInBox.Size = new System.Drawing.Size(56, 12);
+			this.lblQtyInBox.Size = new System.Drawing.Size(56, 15);
 			this.lblQtyInBox.Text = "EA/BOX";
 			this.lblQtyInBox.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -177,7 +177,7 @@ namespace TORRERIX.Inb
 			this.lblItemCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblItemCd.Location = new System.Drawing.Point(4, 83);
 			this.lblItemCd.Name = "lblItemCd";
-			this.lblItemCd.Size = new System.Drawing.Size(69, 12);
+			this.lblItemCd.Size = new System.Drawing.Size(69, 15);
 			this.lblItemCd.Text = "상품코드";
 			this.lblItemCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -228,7 +228,7 @@ namespace TORRERIX.Inb
 			this.lblItemLabelCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblItemLabelCd.Location = new System.Drawing.Point(4, 45);
 			this.lblItemLabelCd.Name = "lblItemLabelCd";
-			this.lblItemLabelCd.Size = new System.Drawing.Size(69, 13);
+			this.lblItemLabelCd.Size = new System.Drawing.Size(69, 15);
 			this.lblItemLabelCd.Text = "상품라벨";
 			this.lblItemLabelCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 

@@ -301,7 +301,7 @@ namespace TORRERIX.Out
             this.lblInvoiceNo.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblInvoiceNo.Location = new System.Drawing.Point(6, 69);
             this.lblInvoiceNo.Name = "lblInvoiceNo";
-            this.lblInvoiceNo.Size = new System.Drawing.Size(69, 13);
+            this.lblInvoiceNo.Size = new System.Drawing.Size(69, 15);
             this.lblInvoiceNo.Text = "송장번호";
             this.lblInvoiceNo.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -443,7 +443,7 @@ namespace TORRERIX.Out
             this.lblDlvCenter.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblDlvCenter.Location = new System.Drawing.Point(6, 44);
             this.lblDlvCenter.Name = "lblDlvCenter";
-            this.lblDlvCenter.Size = new System.Drawing.Size(69, 13);
+            this.lblDlvCenter.Size = new System.Drawing.Size(69, 15);
             this.lblDlvCenter.Text = "출고구분";
             this.lblDlvCenter.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 

@@ -119,7 +119,7 @@ namespace TORRERIX.Out
             this.lblItemBarcode.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblItemBarcode.Location = new System.Drawing.Point(10, 133);
             this.lblItemBarcode.Name = "lblItemBarcode";
-            this.lblItemBarcode.Size = new System.Drawing.Size(69, 13);
+            this.lblItemBarcode.Size = new System.Drawing.Size(69, 15);
             this.lblItemBarcode.Text = "상품바코드";
             this.lblItemBarcode.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -137,7 +137,7 @@ namespace TORRERIX.Out
             this.lblEaQty.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblEaQty.Location = new System.Drawing.Point(10, 224);
             this.lblEaQty.Name = "lblEaQty";
-            this.lblEaQty.Size = new System.Drawing.Size(69, 13);
+            this.lblEaQty.Size = new System.Drawing.Size(69, 15);
             this.lblEaQty.Text = "낱개수량";
             this.lblEaQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -166,7 +166,7 @@ namespace TORRERIX.Out
             this.lblBoxQty.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblBoxQty.Location = new System.Drawing.Point(10, 202);
             this.lblBoxQty.Name = "lblBoxQty";
-            this.lblBoxQty.Size = new System.Drawing.Size(69, 13);
+            this.lblBoxQty.Size = new System.Drawing.Size(69, 15);
             this.lblBoxQty.Text = "박스수량";
             this.lblBoxQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -185,7 +185,7 @@ namespace TORRERIX.Out
             this.lblItemCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblItemCd.Location = new System.Drawing.Point(10, 156);
             this.lblItemCd.Name = "lblItemCd";
-            this.lblItemCd.Size = new System.Drawing.Size(69, 13);
+            this.lblItemCd.Size = new System.Drawing.Size(69, 15);
             this.lblItemCd.Text = "상품코드";
             this.lblItemCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -194,7 +194,7 @@ namespace TORRERIX.Out
             this.lblFromLocCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblFromLocCd.Location = new System.Drawing.Point(10, 110);
             this.lblFromLocCd.Name = "lblFromLocCd";
-            this.lblFromLocCd.Size = new System.Drawing.Size(69, 13);
+            this.lblFromLocCd.Size = new System.Drawing.Size(69, 15);
             this.lblFromLocCd.Text = "From LOC";
             this.lblFromLocCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -213,7 +213,7 @@ namespace TORRERIX.Out
             this.label3.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.label3.Location = new System.Drawing.Point(4, 70);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(69, 13);
+            this.label3.Size = new System.Drawing.Size(69, 15);
             this.label3.Text = "실사번호";
             this.label3.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -231,7 +231,7 @@ namespace TORRERIX.Out
             this.label2.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.label2.Location = new System.Drawing.Point(4, 46);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(69, 13);
+            this.label2.Size = new System.Drawing.Size(69, 15);
             this.label2.Text = "실사일자";
             this.label2.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 

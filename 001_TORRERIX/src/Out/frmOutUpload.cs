@@ -147,7 +147,7 @@ namespace TORRERIX.Out
             this.lblFromLocCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblFromLocCd.Location = new System.Drawing.Point(5, 44);
             this.lblFromLocCd.Name = "lblFromLocCd";
-            this.lblFromLocCd.Size = new System.Drawing.Size(69, 13);
+            this.lblFromLocCd.Size = new System.Drawing.Size(69, 15);
             this.lblFromLocCd.Text = "송장번호";
             this.lblFromLocCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -207,7 +207,7 @@ namespace TORRERIX.Out
             this.lblLocCd.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.lblLocCd.Location = new System.Drawing.Point(52, 113);
             this.lblLocCd.Name = "lblLocCd";
-            this.lblLocCd.Size = new System.Drawing.Size(69, 13);
+            this.lblLocCd.Size = new System.Drawing.Size(69, 15);
             this.lblLocCd.Text = "택   배";
             // 
             // lblEaQty
@@ -216,7 +216,7 @@ namespace TORRERIX.Out
             this.lblEaQty.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblEaQty.Location = new System.Drawing.Point(51, 175);
             this.lblEaQty.Name = "lblEaQty";
-            this.lblEaQty.Size = new System.Drawing.Size(69, 13);
+            this.lblEaQty.Size = new System.Drawing.Size(69, 15);
             this.lblEaQty.Text = "직   출";
             // 
             // pictureBox5

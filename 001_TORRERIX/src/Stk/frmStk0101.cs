@@ -162,7 +162,7 @@ namespace TORRERIX.Stk
             this.lblItemBarcode.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblItemBarcode.Location = new System.Drawing.Point(10, 66);
             this.lblItemBarcode.Name = "lblItemBarcode";
-            this.lblItemBarcode.Size = new System.Drawing.Size(40, 13);
+            this.lblItemBarcode.Size = new System.Drawing.Size(40, 15);
             this.lblItemBarcode.Text = "주문";
             this.lblItemBarcode.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -184,7 +184,7 @@ namespace TORRERIX.Stk
             this.lblFromLocCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblFromLocCd.Location = new System.Drawing.Point(10, 42);
             this.lblFromLocCd.Name = "lblFromLocCd";
-            this.lblFromLocCd.Size = new System.Drawing.Size(40, 13);
+            this.lblFromLocCd.Size = new System.Drawing.Size(40, 15);
             this.lblFromLocCd.Text = "배정";
             this.lblFromLocCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 

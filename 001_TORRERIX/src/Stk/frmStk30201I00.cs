@@ -441,7 +441,7 @@ namespace TORRERIX.Stk
 			this.lblLocCd.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
 			this.lblLocCd.Location = new System.Drawing.Point(5, 89);
 			this.lblLocCd.Name = "lblLocCd";
-			this.lblLocCd.Size = new System.Drawing.Size(69, 13);
+			this.lblLocCd.Size = new System.Drawing.Size(69, 15);
 			this.lblLocCd.Text = "TO LOC";
 			this.lblLocCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -485,7 +485,7 @@ namespace TORRERIX.Stk
 			this.lblFromLocCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
 			this.lblFromLocCd.Location = new System.Drawing.Point(5, 44);
 			this.lblFromLocCd.Name = "lblFromLocCd";
-			this.lblFromLocCd.Size = new System.Drawing.Size(69, 13);
+			this.lblFromLocCd.Size = new System.Drawing.Size(69, 15);
 			this.lblFromLocCd.Text = "From LOC";
 			this.lblFromLocCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 

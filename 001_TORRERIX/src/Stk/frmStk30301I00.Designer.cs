@@ -64,7 +64,7 @@ namespace TORRERIX.Stk
             this.lblFromLoc.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblFromLoc.Location = new System.Drawing.Point(6, 39);
             this.lblFromLoc.Name = "lblFromLoc";
-            this.lblFromLoc.Size = new System.Drawing.Size(69, 13);
+            this.lblFromLoc.Size = new System.Drawing.Size(69, 15);
             this.lblFromLoc.Text = "작업번호";
             this.lblFromLoc.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -140,7 +140,7 @@ namespace TORRERIX.Stk
             this.lblEaQty.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblEaQty.Location = new System.Drawing.Point(4, 136);
             this.lblEaQty.Name = "lblEaQty";
-            this.lblEaQty.Size = new System.Drawing.Size(69, 12);
+            this.lblEaQty.Size = new System.Drawing.Size(69, 15);
             this.lblEaQty.Text = "일자/수량";
             this.lblEaQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -219,7 +219,7 @@ namespace TORRERIX.Stk
             this.lblItemCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblItemCd.Location = new System.Drawing.Point(4, 92);
             this.lblItemCd.Name = "lblItemCd";
-            this.lblItemCd.Size = new System.Drawing.Size(69, 12);
+            this.lblItemCd.Size = new System.Drawing.Size(69, 15);
             this.lblItemCd.Text = "상품코드";
             this.lblItemCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -263,7 +263,7 @@ namespace TORRERIX.Stk
             this.lblITEM_BARCODE.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblITEM_BARCODE.Location = new System.Drawing.Point(6, 61);
             this.lblITEM_BARCODE.Name = "lblITEM_BARCODE";
-            this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 13);
+            this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 15);
             this.lblITEM_BARCODE.Text = "로케이션";
             this.lblITEM_BARCODE.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 

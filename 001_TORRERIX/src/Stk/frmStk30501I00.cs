@@ -829,7 +829,7 @@ namespace TORRERIX.Stk
             this.lblEaQty.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblEaQty.Location = new System.Drawing.Point(4, 144);
             this.lblEaQty.Name = "lblEaQty";
-            this.lblEaQty.Size = new System.Drawing.Size(69, 12);
+            this.lblEaQty.Size = new System.Drawing.Size(69, 15);
             this.lblEaQty.Text = "일자/수량";
             this.lblEaQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -838,7 +838,7 @@ namespace TORRERIX.Stk
             this.lblLocCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblLocCd.Location = new System.Drawing.Point(4, 121);
             this.lblLocCd.Name = "lblLocCd";
-            this.lblLocCd.Size = new System.Drawing.Size(69, 12);
+            this.lblLocCd.Size = new System.Drawing.Size(69, 15);
             this.lblLocCd.Text = "로케이션";
             this.lblLocCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -847,7 +847,7 @@ namespace TORRERIX.Stk
             this.lblLoc.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblLoc.Location = new System.Drawing.Point(14, 121);
             this.lblLoc.Name = "lblLoc";
-            this.lblLoc.Size = new System.Drawing.Size(60, 12);
+            this.lblLoc.Size = new System.Drawing.Size(60, 15);
             this.lblLoc.Text = "기본/일자";
             this.lblLoc.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -932,7 +932,7 @@ namespace TORRERIX.Stk
             this.lblItemCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblItemCd.Location = new System.Drawing.Point(4, 74);
             this.lblItemCd.Name = "lblItemCd";
-            this.lblItemCd.Size = new System.Drawing.Size(69, 12);
+            this.lblItemCd.Size = new System.Drawing.Size(69, 15);
             this.lblItemCd.Text = "상품코드";
             this.lblItemCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -976,7 +976,7 @@ namespace TORRERIX.Stk
             this.lblDpsLocCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblDpsLocCd.Location = new System.Drawing.Point(4, 43);
             this.lblDpsLocCd.Name = "lblDpsLocCd";
-            this.lblDpsLocCd.Size = new System.Drawing.Size(69, 13);
+            this.lblDpsLocCd.Size = new System.Drawing.Size(69, 15);
             this.lblDpsLocCd.Text = "피킹 LOC";
             this.lblDpsLocCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 

@@ -578,7 +578,7 @@ namespace TORRERIX.Stk
             this.lblEaQty.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblEaQty.Location = new System.Drawing.Point(3, 208);
             this.lblEaQty.Name = "lblEaQty";
-            this.lblEaQty.Size = new System.Drawing.Size(69, 12);
+            this.lblEaQty.Size = new System.Drawing.Size(69, 15);
             this.lblEaQty.Text = "이동수량";
             this.lblEaQty.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -657,7 +657,7 @@ namespace TORRERIX.Stk
             this.lblItemCd.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblItemCd.Location = new System.Drawing.Point(3, 92);
             this.lblItemCd.Name = "lblItemCd";
-            this.lblItemCd.Size = new System.Drawing.Size(69, 12);
+            this.lblItemCd.Size = new System.Drawing.Size(69, 15);
             this.lblItemCd.Text = "상품코드";
             this.lblItemCd.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -701,7 +701,7 @@ namespace TORRERIX.Stk
             this.lblITEM_BARCODE.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblITEM_BARCODE.Location = new System.Drawing.Point(3, 61);
             this.lblITEM_BARCODE.Name = "lblITEM_BARCODE";
-            this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 13);
+            this.lblITEM_BARCODE.Size = new System.Drawing.Size(69, 15);
             this.lblITEM_BARCODE.Text = "상품바코드";
             this.lblITEM_BARCODE.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -728,7 +728,7 @@ namespace TORRERIX.Stk
             this.lblToLoc.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblToLoc.Location = new System.Drawing.Point(3, 137);
             this.lblToLoc.Name = "lblToLoc";
-            this.lblToLoc.Size = new System.Drawing.Size(69, 12);
+            this.lblToLoc.Size = new System.Drawing.Size(69, 15);
             this.lblToLoc.Text = "기준LOC";
             this.lblToLoc.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -748,7 +748,7 @@ namespace TORRERIX.Stk
             this.lblFromLoc.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.lblFromLoc.Location = new System.Drawing.Point(3, 39);
             this.lblFromLoc.Name = "lblFromLoc";
-            this.lblFromLoc.Size = new System.Drawing.Size(69, 13);
+            this.lblFromLoc.Size = new System.Drawing.Size(69, 15);
             this.lblFromLoc.Text = "FromLOC";
             this.lblFromLoc.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -757,7 +757,7 @@ namespace TORRERIX.Stk
             this.label2.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.label2.Location = new System.Drawing.Point(3, 161);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(69, 12);
+            this.label2.Size = new System.Drawing.Size(69, 15);
             this.label2.Text = "가용수량";
             this.label2.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
@@ -766,7 +766,7 @@ namespace TORRERIX.Stk
             this.label3.Font = new System.Drawing.Font("새굴림", 9F, System.Drawing.FontStyle.Bold);
             this.label3.Location = new System.Drawing.Point(3, 184);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(69, 12);
+            this.label3.Size = new System.Drawing.Size(69, 15);
             this.label3.Text = "ToLOC";
             this.label3.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
