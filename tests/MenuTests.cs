@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -17,6 +18,30 @@ namespace TORRERIX.Tests
             typeof(frmMenu).Assembly.GetType("TORRERIX.Program").GetMethod("funReadIni", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             Assert.Equal(new[] { "http://127.0.0.1:18089/edi/pda/xmlPost", "WMS", "C01", "CANON", "PDA01", DateTime.Today.ToString("yyyyMMdd") },
                          new[] { clsGlobal._addrXML, clsGlobal._systemID, clsGlobal._centerCD, clsGlobal._custCD, clsGlobal._userID, clsGlobal._sysdt });
+        }
+
+        [Fact]
+        public void CIniEx_keys_before_a_header_and_changed_values_survive_opening_another_file()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string a = Path.Combine(dir, "a.ini"), b = Path.Combine(dir, "b.ini");
+            File.WriteAllLines(a, new[] { "TOP=1", "[WMS]", "USER_ID=PDA01" });
+            File.WriteAllLines(b, new[] { "[WMS]", "A=1", "[]", "B=2" });
+            Type type = typeof(frmMenu).Assembly.GetType("TORRERIX.Common.CIniEx");
+            object ini = Activator.CreateInstance(type);
+            Func<string, object[], object> call = (name, args) => type.GetMethod(name, args.Select(x => x.GetType()).ToArray()).Invoke(ini, args);
+
+            call("Open", new object[] { a });
+            Assert.Equal("1", call("GetValue", new object[] { "TOP" }));
+            call("SetValue", new object[] { "WMS", "USER_ID", "PDA02" });
+            call("Open", new object[] { b });
+            call("SetValue", new object[] { "WMS", "A", "3" });
+            call("Open", new object[] { a });
+            Assert.Equal(new[] { "1", "PDA02" }, new[] { call("GetValue", new object[] { "TOP" }), call("GetValue", new object[] { "WMS", "USER_ID", "" }) });
+            call("Open", new object[] { b });
+            Assert.Equal(new[] { "3", "2" }, new[] { call("GetValue", new object[] { "WMS", "A", "" }), call("GetValue", new object[] { "", "B", "none" }) });
+            Directory.Delete(dir, true);
         }
 
         [Fact]

@@ -121,7 +121,7 @@ namespace TORRERIX
             // Centres horizontally only; the vertical position is fixed at 155.
             int hSize = (Screen.PrimaryScreen.Bounds.Width - this.Width) / 2;
             int vSize = (Screen.PrimaryScreen.Bounds.Height - this.Height) / 2;
-            this.Left += hSize;
+            this.Left = hSize;
             this.Top = 155;
 
             // ป้องกันหน้าจอกว้าง 960x640
@@ -164,6 +164,7 @@ namespace TORRERIX
             {
                 // Reset per call, because the form instance may be reused.
                 _rasError = false;
+                _resultXML = null;
                 // Arms a one-shot abort after _dueTime ms (50 s). It is re-armed before
                 // GetResponse, so each phase gets the full time from when it starts.
                 _timer.Change(_dueTime, -1);
@@ -196,7 +197,8 @@ namespace TORRERIX
                 {
                     XmlNode nodeC = xml.SelectSingleNode("success/Collection");
                     XmlNode nodeH = xml.SelectSingleNode("success/Collection/Map");
-                    if (nodeC != null)
+                    // A Collection with no Map is an empty result, like a bare <success/>.
+                    if (nodeH != null)
                     {
                         // The table is indexed [column, row]. Row 0 holds the field names of the
                         // first Map, and each later row holds one Map's values. For example, 3

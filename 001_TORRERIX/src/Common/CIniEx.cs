@@ -48,16 +48,17 @@ namespace TORRERIX.Common
 
 		public bool		Open(string fileName)
 		{
-			_keysArr   = new ArrayList();
-			_valuesArr = new ArrayList();
 			string line;
 			
 
+			// The file open so far is written out before its lists are replaced.
 			if(_sFileName.Length != 0)
 			{
 				WriteFile();
 				ResetContent();
 			}
+			_keysArr   = new ArrayList();
+			_valuesArr = new ArrayList();
  
 			using(FileStream file  = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Read))
 			{
@@ -91,6 +92,15 @@ namespace TORRERIX.Common
 						continue;
 					}
 					
+					// Keys before the first header go under a section with an empty name.
+					if(_nSectionNo == -1)
+					{
+						_nSectionNo++;
+						_sectionsArr.Add("");
+						_keysArr.Add(new ArrayList());
+						_valuesArr.Add(new ArrayList());
+					}
+
 					pos = line.IndexOf('=');
 					string iniName, iniValue;
 					if(pos == -1)
@@ -229,9 +239,9 @@ namespace TORRERIX.Common
                 TextWriter writter = new StreamWriter(file);
                 for (int i = 0; i < _sectionsArr.Count; i++)
 				{
-					// A section with an empty name, as read from a "[]" line, is written with no
-					// header line.
-					if( ((string)_sectionsArr[i]) != "")
+					// A first section with an empty name, as read from keys before any header, is
+					// written with no header line; a later one is written as "[]".
+					if( i > 0 || ((string)_sectionsArr[i]) != "")
 					{
 						string strSection = String.Format("[{0}]", _sectionsArr[i]);
                         writter.WriteLine(strSection);
