@@ -67,14 +67,20 @@ namespace TORRERIX.Tests
             Enter(form, "txtItemBarcode", "PP000301");
             Type(form, "txtMadeDate", "0101");
             Enter(form, "txtEaQty", "3");
+            // Neither no pick nor no match keeps 한국인쇄's code or work number.
+            Enter(form, "txtShopNm", "한국");
             Picks.Enqueue(-1);
             Enter(form, "txtShopNm", "캐논");
+            Assert.Equal(new[] { "", "" }, new[] { Text(form, "txtShopCd"), Text(form, "cboWorkNo") });
+            Enter(form, "txtShopNm", "한국");
+            Enter(form, "txtShopNm", "대구");
+            Assert.Equal(new[] { "", "" }, new[] { Text(form, "txtShopCd"), Text(form, "cboWorkNo") });
 
             Assert.Equal(new[]
             {
                 "작업번호가 선택되지 않았습니다.", "생산일자 형식이 잘못되었습니다.", "생산일자 형식이 잘못되었습니다.",
                 "생산월일은 네자리로 입력하십시오.(MMDD)", "숫자만 입력하실 수 있습니다.", "검수수량을 확인하십시오.",
-                "작업번호가 선택되지 않았습니다.", "입고처가 선택되지 않았습니다."
+                "작업번호가 선택되지 않았습니다.", "입고처가 선택되지 않았습니다.", "대상자료가 없습니다."
             }, Messages);
             Assert.Empty(Wms.Data["INB_CHECK"]);
         }
@@ -163,8 +169,9 @@ namespace TORRERIX.Tests
             Enter(form, "txtItemLabelCd", "L0000001");
             Click(form, "btnConfirm");
             Enter(form, "txtItemLabelCd", "L9999999");
+            Click(form, "btnConfirm");
 
-            Assert.Equal(new[] { "정상 처리되었습니다.", "생산재입고 확정을 실패하였습니다.", "대상자료가 없습니다." }, Messages);
+            Assert.Equal(new[] { "정상 처리되었습니다.", "생산재입고 확정을 실패하였습니다.", "대상자료가 없습니다.", "생산재입고 대상을 조회하시기 바랍니다." }, Messages);
             Assert.Equal(before + 3 * 20 + 5, StockQty("A-01-01", "IC000101"));
         }
     }

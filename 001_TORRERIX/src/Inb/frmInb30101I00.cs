@@ -531,6 +531,8 @@ namespace TORRERIX.Inb
                         txtItemBarcode.SelectAll();
                         return;
                     }
+                    // No item picked: funWorkNoInitilaize has put focus back for a rescan.
+                    if (txtItemCd.Text == "") return;
                     txtMadeDate.Focus();
                     txtMadeDate.SelectAll();
                 }
@@ -865,6 +867,10 @@ namespace TORRERIX.Inb
             MessageBox objMsg;
             try
             {
+                // The previous supplier and its work numbers go first, so that a look-up with no
+                // match or no pick leaves none to check under.
+                txtShopCd.Text = "";
+                cboWorkNo.Items.Clear();
                 bool lbCheckFlag = this.funINB30101I00_S02(
                                                     TORRERIX.Common.clsGlobal._systemID,
                                                     "INB30101I00_S02",
@@ -886,7 +892,7 @@ namespace TORRERIX.Inb
                     return;
                 }
                // Runs whenever the lookup returns true, including when the user picked no
-               // supplier. In that case txtShopCd keeps its previous value.
+               // supplier. In that case txtShopCd is empty.
                this.funGetWorkNo();
                txtItemBarcode.Focus();
                txtItemBarcode.SelectAll();

@@ -89,8 +89,9 @@ namespace TORRERIX.Inb{
 					}
 
 					// Selects the first work number so that cboWorkNo.Text is filled before a scan
-					// is submitted.
-					cboWorkNo.SelectedIndex = 0;
+					// is submitted; a reply with no entry leaves the list empty.
+					if (cboWorkNo.Items.Count > 0)
+						cboWorkNo.SelectedIndex = 0;
 				}
 				finally
 				{

@@ -787,9 +787,8 @@ namespace TORRERIX.Inb
 				this.txtEaQty.Focus();
 				return;
 			}
-			// int.Parse throws on values above int.MaxValue or on text entered without the digit
-			// filter; nothing here catches it.
-			if(int.Parse(this.txtEaQty.Text.Trim()) > int.Parse(this.txtOriEaQty.Text.Trim()))
+			// A quantity that is no whole number, or one past the line's, is refused here.
+			if(!long.TryParse(this.txtEaQty.Text.Trim(), out long llEaQty) || llEaQty > int.Parse(this.txtOriEaQty.Text.Trim()))
 			{
 				using(MsgBox = new MessageBox(false, "적치수량은 [" + this.txtOriEaQty.Text.Trim() + "] 보다 클수 없습니다."))
 				{

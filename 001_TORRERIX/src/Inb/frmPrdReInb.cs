@@ -364,6 +364,13 @@ namespace TORRERIX.Inb
 		{
 			using (frmXML xml = new frmXML())
 			{
+				// The previous label's fields go first, so that a label that is not found leaves
+				// nothing to confirm.
+				txtItemCd.Text = null;
+				txtItemNm.Text = null;
+				txtQtyInBox.Text = null;
+				txtReBoxQty.Text = null;
+				txtReEaQty.Text = null;
 				xml.Call(TORRERIX.Common.clsGlobal._addrXML,
 					"compression=false&request=" +
 					"<request>" +
