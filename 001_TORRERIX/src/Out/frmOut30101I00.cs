@@ -703,7 +703,7 @@ namespace TORRERIX.Out
 				{
 					// Only a 7- or 3-slot reply is accepted; in both cases slots 0 and 1 are the
 					// result flag and message. The count slots 3..6 are read only after the flag
-					// is "OK".
+					// is "OK", and only from a 7-slot reply.
 					if (sData.Length == 7 || sData.Length == 3) 
 					{
 						sOK = sData[0].ToString();
@@ -732,10 +732,13 @@ namespace TORRERIX.Out
 					else
 					{
 						// 성공한 경우 현황 표시 
-						this.lblOutScan03.Text = sData[3].ToString();
-						this.lblOutScan01.Text = sData[4].ToString();
-						this.lblOutScan04.Text = sData[5].ToString();
-						this.lblOutScan02.Text = sData[6].ToString();
+						if (sData.Length == 7)
+						{
+							this.lblOutScan03.Text = sData[3].ToString();
+							this.lblOutScan01.Text = sData[4].ToString();
+							this.lblOutScan04.Text = sData[5].ToString();
+							this.lblOutScan02.Text = sData[6].ToString();
+						}
 						this.txtInvoiceNo.Focus();
 						this.txtInvoiceNo.SelectAll();
 					}
