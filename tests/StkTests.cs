@@ -49,6 +49,13 @@ namespace TORRERIX.Tests
             Assert.Equal(new[] { "이미 등록된 기번입니다.", "기번 등록이 완료된 상품입니다." }, Messages);
             Assert.Equal(new[] { "SN-1001:CM000401", "SN-2001:CM000402" },
                          Rows("SERIAL", "DG_ID", "DG0001").Select(r => r["SERIAL_NO"] + ":" + r["ITEM_CD"]));
+
+            // The item picked on ORD1001 is not kept for the next order, and the serial is sent as typed.
+            Choose(form, "lstRstList", 0);
+            Type(form, "txtRouteId", "R02");
+            Enter(form, "txtOrderNo", "ORD2001");
+            Enter(form, "txtItemBarcode", "SN-3001&A", "txtItemBarcode_KeyPress");
+            Assert.Equal(new[] { "SN-3001&A:CM000402" }, Rows("SERIAL", "DG_ID", "DG0003").Select(r => r["SERIAL_NO"] + ":" + r["ITEM_CD"]));
         }
 
         [Fact]
@@ -85,7 +92,9 @@ namespace TORRERIX.Tests
             Click(form, "btnList");
             Enter(form, "txtRouteId", "R01");
             Enter(form, "txtOrderNo", "ORD9999");
-            Assert.Equal(new[] { "스캔대상 내역을 조회해 주시기 바랍니다.", "대상 상품을 선택해주십시오.", "배정번호가 존재하지 않습니다.", "대상자료가 없습니다." }, Messages);
+            Enter(form, "txtOrderNo", "ORD<1>&2");
+            Assert.Empty(Get<ListView>(form, "lstRstList").Items);
+            Assert.Equal(new[] { "스캔대상 내역을 조회해 주시기 바랍니다.", "대상 상품을 선택해주십시오.", "배정번호가 존재하지 않습니다.", "대상자료가 없습니다.", "대상자료가 없습니다." }, Messages);
         }
 
         [Fact]
@@ -126,9 +135,19 @@ namespace TORRERIX.Tests
             Assert.Equal(new[] { "IC000102", "PP000301" }, PickerRows.Select(r => r[0]));
             Choose(form, "lstStkMoveList", 0);
             Assert.Equal("2", Text(form, "txtLineNo"));
+            Type(form, "txtEaQty", "30");
+            Click(form, "btnConfirm");
+            Assert.Equal(30, StockQty("P-03-01", "PP000301"));
+
+            // The 20 not booked stay on the line.
+            Enter(form, "txtWorkNo", "RP001");
+            Picks.Enqueue(1);
+            Enter(form, "txtLocCd", "B-01-01");
+            Choose(form, "lstStkMoveList", 0);
+            Assert.Equal("20", Text(form, "txtEaQty"));
             Click(form, "btnConfirm");
 
-            Assert.Equal(new[] { "정상 처리되었습니다." }, Messages);
+            Assert.Equal(new[] { "정상 처리되었습니다.", "정상 처리되었습니다." }, Messages);
             Assert.Equal("Y", Rows("REPL", "TRANS_NO", "RP001", "LINE_NO", "2").Single()["DONE_YN"]);
             Assert.Equal(50, StockQty("P-03-01", "PP000301"));
             Assert.Equal(200, StockQty("B-01-01", "PP000301"));
@@ -190,6 +209,12 @@ namespace TORRERIX.Tests
         public void Stk70101_item_moved_between_locations()
         {
             frmStk70101I00 form = Open<frmStk70101I00>();
+            Enter(form, "txtFromLoc", "A-02-02");
+            Picks.Enqueue(1);
+            Enter(form, "txtItemBarcode", "8801000002018");
+            Assert.Equal(new[] { "TN000201", "TN000201HC" }, PickerRows.Select(r => r[0]));
+            Assert.Equal(new[] { "TN000201HC", "40" }, new[] { Text(form, "txtItemCd"), Text(form, "txtOriEaQty") });
+
             Enter(form, "txtFromLoc", "A-01-01");
             Enter(form, "txtItemBarcode", "91IC00010100");
             Assert.Equal("IC000101", Text(form, "txtItemCd"));
@@ -212,10 +237,14 @@ namespace TORRERIX.Tests
             Click(form, "btnConfirm");
             Type(form, "txtToLoc", "Q-1");
             Enter(form, "txtEaQty", "6");
+            Enter(form, "txtEaQty", "9999999999");
             Assert.True(Press(form, "txtEaQty", '-').Handled);
             Enter(form, "txtEaQty", "5");
-            Assert.Equal(new[] { "로케이션 및 상품 바코드들 스캔하십시오.", "To로케이션을 입력하십시오.", "이동수량은 [5] 보다 클수 없습니다.",
-                                 "숫자만 입력하실 수 있습니다.", "로케이션이 존재하지 않습니다." }, Messages);
+            Enter(form, "txtItemBarcode", "8809999999999");
+            Assert.Equal("", Text(form, "txtItemCd"));
+            Click(form, "btnConfirm");
+            Assert.Equal(new[] { "로케이션 및 상품 바코드들 스캔하십시오.", "To로케이션을 입력하십시오.", "이동수량은 [5] 보다 클수 없습니다.", "이동수량은 [5] 보다 클수 없습니다.",
+                                 "숫자만 입력하실 수 있습니다.", "로케이션이 존재하지 않습니다.", "대상자료가 없습니다.", "로케이션 및 상품 바코드들 스캔하십시오." }, Messages);
             Assert.Equal(5, StockQty("A-04-01", "CM000401"));
         }
     }

@@ -666,10 +666,14 @@ namespace WmsServer
             Row line = Of("REPL", p).FirstOrDefault(r => r["TRANS_DATE"] == Get(p, "P_TRANS_DATE") && r["TRANS_NO"] == Get(p, "P_TRANS_NO") && r["LINE_NO"] == Get(p, "P_LINE_NO"));
             if (line == null) return Ng("보충 내역이 존재하지 않습니다.");
             if (line["DONE_YN"] == "Y") return Ng("이미 보충된 내역입니다.");
+            int qty;
+            if (!Qty(Get(p, "P_MOVE_QTY"), out qty) || qty > line.Int("EA_QTY")) return Ng("수량을 확인하십시오.");
             Row item = Item(p, line["ITEM_CD"]);
-            if (TakeStock(p, line["LOC_CD"], line["ITEM_CD"], line["MADE_DATE"], line.Int("EA_QTY")) == null) return Ng("재고가 부족합니다.");
-            AddStock(p, item["LOC_CD_INB"], line["ITEM_CD"], line["MADE_DATE"], line.Int("EA_QTY"));
-            line["DONE_YN"] = "Y";
+            if (TakeStock(p, line["LOC_CD"], line["ITEM_CD"], line["MADE_DATE"], qty) == null) return Ng("재고가 부족합니다.");
+            AddStock(p, item["LOC_CD_INB"], line["ITEM_CD"], line["MADE_DATE"], qty);
+            // What is not booked stays on the line for a later replenishment.
+            line.Add("EA_QTY", -qty);
+            if (line.Int("EA_QTY") == 0) line["DONE_YN"] = "Y";
             return Ok();
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
+using System.Security;
 using System.Windows.Forms;
 
 namespace TORRERIX.Stk
@@ -523,6 +524,10 @@ namespace TORRERIX.Stk
 				// the scan.
 				if (((TextBox)sender).Text != "")
 				{
+					// A new order drops the item picked on the previous one.
+					txtPItemCd.Text = "";
+					txtItemNm.Text = "";
+					pLIST_SELECT.Clear();
 					funSelectItem();
 				}
 			}
@@ -744,10 +749,10 @@ namespace TORRERIX.Stk
 			{
                 fx.Call(TORRERIX.Common.clsGlobal._addrXML
                         , "compression=false&request=<request><systemId>" + as_systemID + "</systemId><sqlId>" + as_sqlID + 
-                          "</sqlId><parameterList><parameter><P_CUST_CD>" + as_params[0].Trim() +
-                          "</P_CUST_CD><P_REQ_DT>" + as_params[1].Trim() +
-                          "</P_REQ_DT><P_ROUTE_ID>" + as_params[2].Trim() +
-                          "</P_ROUTE_ID><P_ORDER_NO>" + as_params[3].Trim() +
+                          "</sqlId><parameterList><parameter><P_CUST_CD>" + SecurityElement.Escape(as_params[0].Trim()) +
+                          "</P_CUST_CD><P_REQ_DT>" + SecurityElement.Escape(as_params[1].Trim()) +
+                          "</P_REQ_DT><P_ROUTE_ID>" + SecurityElement.Escape(as_params[2].Trim()) +
+                          "</P_ROUTE_ID><P_ORDER_NO>" + SecurityElement.Escape(as_params[3].Trim()) +
                           "</P_ORDER_NO></parameter></parameterList></request>", "전송중...");
 				if (fx.RasError)
 				{
@@ -878,14 +883,14 @@ namespace TORRERIX.Stk
 			{
                 fx.Call(TORRERIX.Common.clsGlobal._addrXML
                         , "compression=false&request=<request><systemId>" + as_systemID + "</systemId><sqlId>" + as_sqlID + 
-						"</sqlId><parameterList><parameter><P_DG_ID>" + as_params[0] +
-                        "</P_DG_ID><P_CUST_CD>" + as_params[1] +
-                        "</P_CUST_CD><P_REQ_DT>" + as_params[2] +
-                        "</P_REQ_DT><P_ROUTE_TRIP>" + as_params[3] +
-						"</P_ROUTE_TRIP><P_CUST_ORDER_NO>" + as_params[4] +
-                        "</P_CUST_ORDER_NO><P_ITEM_CD>" + as_params[5] +
-                        "</P_ITEM_CD><P_SERIAL_NO>" + as_params[6] +
-                        "</P_SERIAL_NO><P_USER_ID>" + as_params[7] +
+						"</sqlId><parameterList><parameter><P_DG_ID>" + SecurityElement.Escape(as_params[0]) +
+                        "</P_DG_ID><P_CUST_CD>" + SecurityElement.Escape(as_params[1]) +
+                        "</P_CUST_CD><P_REQ_DT>" + SecurityElement.Escape(as_params[2]) +
+                        "</P_REQ_DT><P_ROUTE_TRIP>" + SecurityElement.Escape(as_params[3]) +
+						"</P_ROUTE_TRIP><P_CUST_ORDER_NO>" + SecurityElement.Escape(as_params[4]) +
+                        "</P_CUST_ORDER_NO><P_ITEM_CD>" + SecurityElement.Escape(as_params[5]) +
+                        "</P_ITEM_CD><P_SERIAL_NO>" + SecurityElement.Escape(as_params[6]) +
+                        "</P_SERIAL_NO><P_USER_ID>" + SecurityElement.Escape(as_params[7]) +
                         "</P_USER_ID></parameter></parameterList></request>", "전송중...");
 
 				if (fx.RasError) { return null; }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Collections.Generic;
+using System.Security;
 using System.Windows.Forms;
 using TORRERIX.Common;
 
@@ -146,10 +147,10 @@ namespace TORRERIX.Stk
                                         //Input Parameter List&Sequence
                                         + "</sqlId><parameterList>"
                                         + "<parameter>"
-                                        + "<P_CUST_CD>" + as_params[0].Trim() + "</P_CUST_CD>"
-                                        + "<P_REQ_DT>" + as_params[1].Trim() + "</P_REQ_DT>"
-                                        + "<P_ROUTE_ID>" + as_params[2].Trim() + "</P_ROUTE_ID>"
-                                        + "<P_SCAN_YN>" + as_params[3].Trim() + "</P_SCAN_YN>"
+                                        + "<P_CUST_CD>" + SecurityElement.Escape(as_params[0].Trim()) + "</P_CUST_CD>"
+                                        + "<P_REQ_DT>" + SecurityElement.Escape(as_params[1].Trim()) + "</P_REQ_DT>"
+                                        + "<P_ROUTE_ID>" + SecurityElement.Escape(as_params[2].Trim()) + "</P_ROUTE_ID>"
+                                        + "<P_SCAN_YN>" + SecurityElement.Escape(as_params[3].Trim()) + "</P_SCAN_YN>"
                                         + "</parameter></parameterList></request>", "전송중...");
                 // A transport error and a null result both return false, so the caller shows "no
                 // data" for them as well. Zero records still return true with an empty list and no

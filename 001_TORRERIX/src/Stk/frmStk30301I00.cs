@@ -373,7 +373,7 @@ namespace TORRERIX.Stk
                 }
                 txtEaQty.Focus();
             }
-            else if (Int32.Parse(txtEaQty.Text.Trim()) > Int32.Parse(txtOriEaQty.Text.Trim()))
+            else if (!long.TryParse(txtEaQty.Text.Trim(), out long llEaQty) || llEaQty > Int32.Parse(txtOriEaQty.Text.Trim()))
             {
                 using (MessageBox MsgBox = new MessageBox(false, "보충수량은 [" + txtOriEaQty.Text.Trim() + "]" + " 보다 클수 없습니다."))
                 {
@@ -386,14 +386,15 @@ namespace TORRERIX.Stk
                 // 이동 작업완료 버튼을 누르면 재고이동 테이블에 저장한다.
                 string systemID = clsGlobal._systemID;
                 string sqlID = "STK30101I00_P01";
-                // The quantity typed by the worker is not among the parameters sent; only the
-                // transaction number and line number from the chosen row identify the line.
+                // The transaction number and line number from the chosen row identify the line;
+                // the quantity typed by the worker is the amount booked.
                 string[] strParams = { 
                                      clsGlobal._centerCD, 
                                      clsGlobal._custCD, 
                                      clsGlobal._sysdt,
                                      txtTransNo.Text.Trim(),
                                      txtLineNo.Text.Trim(),
+                                     txtEaQty.Text.Trim(),
                                      clsGlobal._userID
                                      };
                 string[] strResult = funSTK30301I00_P01(systemID, sqlID, strParams);
@@ -467,7 +468,8 @@ namespace TORRERIX.Stk
                     "</P_CUST_CD><P_TRANS_DATE>" + as_params[2] +
                     "</P_TRANS_DATE><P_TRANS_NO>" + as_params[3] +
                     "</P_TRANS_NO><P_LINE_NO>" + as_params[4] +
-                    "</P_LINE_NO><P_USER_ID>" + as_params[5] +
+                    "</P_LINE_NO><P_MOVE_QTY>" + as_params[5] +
+                    "</P_MOVE_QTY><P_USER_ID>" + as_params[6] +
                     "</P_USER_ID></parameter></parameterList></request>", "전송중...");
 
                 if (pobjXML.RasError != false)

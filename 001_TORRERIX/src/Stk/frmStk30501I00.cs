@@ -84,7 +84,8 @@ namespace TORRERIX.Stk
 				{					
 					/// 피킹 Loc에 따른 상품정보 가져오기
 					blnStt = funGetDpsItem(true);
-					if (blnStt)
+					// No item when the worker closed the choice without one: the screen is reset.
+					if (blnStt && txtItemCd.Text != "")
 					{
 						/// 상품정보에 따른 재고리스트 가져오기
 						funGetStkMoveList(true);
@@ -552,7 +553,7 @@ namespace TORRERIX.Stk
             }
 
             /// 재고로케이션 재고보다 보충수량잆ㄹ 경우
-            if (Int32.Parse(txtEaQty.Text.Trim()) > Int32.Parse(txtOriEaQty.Text.Trim()))
+            if (!long.TryParse(txtEaQty.Text.Trim(), out long llEaQty) || llEaQty > Int32.Parse(txtOriEaQty.Text.Trim()))
             {
                 using (MessageBox oMsg = new MessageBox(false, "보충수량은 [" + txtOriEaQty.Text.Trim() + "] 보다 클수 없습니다."))
                 {

@@ -86,6 +86,9 @@ namespace TORRERIX.Stk
                     return;
                 }
 
+                // The previous item goes first, so that a scan with no data leaves none to move.
+                funSelectInitilaize();
+
                 sItemCd = "";
                 // The converted value, not the raw scanned text, is sent as P_BARCODE_ITEM.
                 sItemCd = clsCmnFunc.fnGetItemCdCANON(txtItemBarcode.Text);
@@ -175,12 +178,12 @@ namespace TORRERIX.Stk
                     //# 같은 상품코드 
                     string[,] tres = new string[2, length];
 
-                    // Only consecutive rows with the same column-1 value collapse into one entry.
+                    // Only consecutive rows with the same item code collapse into one entry.
                     // Equal values separated by another value stay as separate entries. Example:
                     // A, A, B, A gives j = 3.
                     for (i = 0; i < length; i++)
                     {
-                        temp = frmSrc.ResultXML[1, i + 1].Trim();
+                        temp = frmSrc.ResultXML[0, i + 1].Trim();
 
                         if (current != temp)
                         {
@@ -224,19 +227,27 @@ namespace TORRERIX.Stk
                             return false;
                         }
                     }
+
+                    // The picked item, or the one item all rows share, is shown from its first row.
+                    current = j > 1 ? clsGlobal._RowItemCD : tres[0, 0];
+                    j = 1;
+                    while (frmSrc.ResultXML[0, j].Trim() != current)
+                    {
+                        j++;
+                    }
                 }          
                 else
                 {
                     //# 검색 결과 건수가 1건
                     j = 1;
-                    this.txtItemCd.Text = frmSrc.ResultXML[0, j];
-                    this.txtItemNm.Text = frmSrc.ResultXML[3, j];
-                    this.txtStdLoc.Text = frmSrc.ResultXML[2, j];
-                    this.txtOriEaQty.Text = frmSrc.ResultXML[1, j];
-
-                    this.txtToLoc.Focus();
-                    this.txtToLoc.SelectAll();
                 }
+                this.txtItemCd.Text = frmSrc.ResultXML[0, j];
+                this.txtItemNm.Text = frmSrc.ResultXML[3, j];
+                this.txtStdLoc.Text = frmSrc.ResultXML[2, j];
+                this.txtOriEaQty.Text = frmSrc.ResultXML[1, j];
+
+                this.txtToLoc.Focus();
+                this.txtToLoc.SelectAll();
 
                 return true;
             }
@@ -336,7 +347,7 @@ namespace TORRERIX.Stk
                 }
                 txtEaQty.Focus();
             }
-            else if (Int32.Parse(txtEaQty.Text.Trim()) > Int32.Parse(txtOriEaQty.Text.Trim()))
+            else if (!long.TryParse(txtEaQty.Text.Trim(), out long llEaQty) || llEaQty > Int32.Parse(txtOriEaQty.Text.Trim()))
             {
                 using (box = new MessageBox(false, "이동수량은 [" + txtOriEaQty.Text.Trim() + "] 보다 클수 없습니다."))
                 {
