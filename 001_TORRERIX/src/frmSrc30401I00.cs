@@ -266,7 +266,7 @@ namespace TORRERIX.Src
                     oMsg.ShowDialog();
                 }
 
-                txtItemCd.Focus();
+                txtItemBarcode.Focus();
             }
             else
             {

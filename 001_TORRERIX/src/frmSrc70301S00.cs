@@ -149,9 +149,11 @@ namespace TORRERIX.Src
 					return;
 				}
 
-				// The list is cleared before the lookup, so a failed search leaves no rows from
-				// the previous item.
+				// The list and item are cleared before the lookup, so a failed search leaves
+				// nothing from the previous item.
 				this.lstItemLoc.Items.Clear();
+				this.txtItemCd.Text = "";
+				this.txtItemNm.Text = "";
 				string nItemCd = "";
 				// The converted value, not the raw scan, is what gets sent as P_BARCODE_ITEM.
 				nItemCd = clsCmnFunc.fnGetItemCdCANON(this.txtItemBarcode.Text);

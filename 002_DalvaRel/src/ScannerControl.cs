@@ -197,9 +197,8 @@ namespace DalvaRel
             byte[] byVersion = new byte[2048];
 
             KScanGetRevision(byVersion);
-            // All 2048 bytes are decoded, so the result keeps every byte after the text, including
-            // trailing null characters.
-            strVersion = System.Text.Encoding.Default.GetString(byVersion, 0, 2048);
+            // The text ends at the first null; the rest of the buffer is not part of it.
+            strVersion = System.Text.Encoding.Default.GetString(byVersion, 0, 2048).Split('\0')[0];
 
             return strVersion;
         }
