@@ -6,4 +6,4 @@ mono stubs/WmsServer/bin/Debug/net48/WmsServer.exe &
 server=$!
 trap 'kill $server 2>/dev/null' EXIT
 sleep 1
-MONO_IOMAP=all mono 001_TORRERIX/bin/Debug/net48/TORRERIX.exe
+MONO_IOMAP=all mono TORRERIX/bin/Debug/net48/TORRERIX.exe
