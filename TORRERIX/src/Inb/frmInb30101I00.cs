@@ -195,7 +195,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 cboWorkNo.Focus();
                 return;
@@ -209,7 +209,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 txtItemBarcode.Focus();
                 return;
@@ -223,7 +223,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 txtItemBarcode.Focus();
                 return;
@@ -237,7 +237,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 txtMadeDate.Focus();
                 return;
@@ -253,7 +253,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 txtMadeDate.Focus();
                 txtMadeDate.SelectAll();
@@ -268,7 +268,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 txtEaQty.Focus();
                 return;
@@ -294,7 +294,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 txtMadeDate.Focus();
                 txtMadeDate.SelectAll();
@@ -326,7 +326,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 return;
             }
@@ -347,7 +347,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 return;
             }
@@ -361,7 +361,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 return;
             }
@@ -372,7 +372,7 @@ namespace TORRERIX.Inb
             }
             finally
             {
-                if (obj2 != null) ((System.IDisposable)obj2).Dispose();
+                if (obj2 != null) obj2.Dispose();
             }
             this.funWorkNoInitilaize();
         }
@@ -459,7 +459,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                    if (objMsg != null) objMsg.Dispose();
                 }
             }
         }
@@ -472,9 +472,9 @@ namespace TORRERIX.Inb
         //상품바코드
         private void txtItemBarcode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // 13 is the Enter key, which a scanner sends after the barcode. An empty field is
+            // A scanner sends Enter after the barcode. An empty field is
             // ignored here.
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (((TextBox)sender).Text != "")
                 {
@@ -502,7 +502,7 @@ namespace TORRERIX.Inb
                     }
                     finally
                     {
-                        if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                        if (objMsg != null) objMsg.Dispose();
                     }
                     txtItemBarcode.Focus();
                     txtItemBarcode.SelectAll();
@@ -525,7 +525,7 @@ namespace TORRERIX.Inb
                         }
                         finally
                         {
-                            if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                            if (objMsg != null) objMsg.Dispose();
                         }
                         txtItemBarcode.Focus();
                         txtItemBarcode.SelectAll();
@@ -546,7 +546,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                    if (objMsg != null) objMsg.Dispose();
                 }
             }
         }
@@ -599,7 +599,7 @@ namespace TORRERIX.Inb
                     }
                     finally
                     {
-                        if (frmResult != null) ((System.IDisposable)frmResult).Dispose();
+                        if (frmResult != null) frmResult.Dispose();
                     }
                 }
                 else
@@ -618,7 +618,7 @@ namespace TORRERIX.Inb
                     }
                     finally
                     {
-                        if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                        if (objMsg != null) objMsg.Dispose();
                     }
                     funWorkNoInitilaize();
                 }
@@ -656,7 +656,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                    if (objMsg != null) objMsg.Dispose();
                 }
                 txtShopNm.Focus();
                 txtShopNm.SelectAll();
@@ -683,7 +683,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 return;
             }
@@ -703,7 +703,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 return;
             }
@@ -716,7 +716,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (obj != null) ((System.IDisposable)obj).Dispose();
+                    if (obj != null) obj.Dispose();
                 }
                 return;
             }
@@ -727,7 +727,7 @@ namespace TORRERIX.Inb
             }
             finally
             {
-                if (obj2 != null) ((System.IDisposable)obj2).Dispose();
+                if (obj2 != null) obj2.Dispose();
             }
 
             // The list is reloaded first, because funWorkNoInitilaize decides focus from the
@@ -812,7 +812,7 @@ namespace TORRERIX.Inb
                         }
                         finally
                         {
-                            if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                            if (objMsg != null) objMsg.Dispose();
                         }
                         txtMadeDate.Focus();
                         txtMadeDate.SelectAll();
@@ -832,7 +832,7 @@ namespace TORRERIX.Inb
                         }
                         finally
                         {
-                            if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                            if (objMsg != null) objMsg.Dispose();
                         }
                         txtMadeDate.Focus();
                         txtMadeDate.SelectAll();
@@ -852,7 +852,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                    if (objMsg != null) objMsg.Dispose();
                 }
             }
 
@@ -885,7 +885,7 @@ namespace TORRERIX.Inb
                     }
                     finally
                     {
-                        if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                        if (objMsg != null) objMsg.Dispose();
                     }
                     txtShopNm.Focus();
                     txtShopNm.SelectAll();
@@ -906,7 +906,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                    if (objMsg != null) objMsg.Dispose();
                 }
             }
         }
@@ -955,7 +955,7 @@ namespace TORRERIX.Inb
                     }
                     finally
                     {
-                        if (frmShopCdSrcResult != null) ((System.IDisposable)frmShopCdSrcResult).Dispose();
+                        if (frmShopCdSrcResult != null) frmShopCdSrcResult.Dispose();
                     }
                 }
                 else
@@ -971,7 +971,7 @@ namespace TORRERIX.Inb
                     }
                     finally
                     {
-                        if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                        if (objMsg != null) objMsg.Dispose();
                     }
                     funWorkNoInitilaize();
                 }
@@ -1019,7 +1019,7 @@ namespace TORRERIX.Inb
                     }
                     finally
                     {
-                        if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                        if (objMsg != null) objMsg.Dispose();
                     }
                     cboWorkNo.Focus();
                     return;
@@ -1041,7 +1041,7 @@ namespace TORRERIX.Inb
                     }
                     finally
                     {
-                        if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                        if (objMsg != null) objMsg.Dispose();
                     }
                     txtShopNm.Focus();
                     txtShopNm.SelectAll();
@@ -1059,7 +1059,7 @@ namespace TORRERIX.Inb
                 }
                 finally
                 {
-                    if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                    if (objMsg != null) objMsg.Dispose();
                 }
             }
         }
@@ -1104,14 +1104,14 @@ namespace TORRERIX.Inb
                         lsRemark[2, li] = obj.ResultXML[2, li + 1];
                         lsRemark[3, li] = obj.ResultXML[3, li + 1];
                     }
-                    frmInb30103S00 frmShopCdSrcResult = new frmInb30103S00(lsRemark, liColCnt, liHeader);
+                    frmInb30103S00 frmInbRstList = new frmInb30103S00(lsRemark, liColCnt, liHeader);
                     try
                     {
-                        frmShopCdSrcResult.ShowDialog();
+                        frmInbRstList.ShowDialog();
                     }
                     finally
                     {
-                        if (frmShopCdSrcResult != null) ((System.IDisposable)frmShopCdSrcResult).Dispose();
+                        if (frmInbRstList != null) frmInbRstList.Dispose();
                     }
                 }
                 else
@@ -1123,7 +1123,7 @@ namespace TORRERIX.Inb
                     }
                     finally
                     {
-                        if (objMsg != null) ((System.IDisposable)objMsg).Dispose();
+                        if (objMsg != null) objMsg.Dispose();
                     }
                 }
                 return true;

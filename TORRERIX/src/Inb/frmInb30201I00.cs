@@ -316,14 +316,14 @@ namespace TORRERIX.Inb{
 			MessageBox UMsg;
 			// Only digits, Backspace and Enter are let through. Enter is accepted here so that it
 			// can submit the quantity.
-			if( !Char.IsDigit(e.KeyChar) && e.KeyChar != Convert.ToInt32(Keys.Back) && e.KeyChar != (char)13)
+			if( !Char.IsDigit(e.KeyChar) && e.KeyChar != Convert.ToInt32(Keys.Back) && e.KeyChar != (char)Keys.Enter)
 			{
 				e.Handled = true;
 				using(UMsg = new TORRERIX.MessageBox(false, "숫자만 입력하실 수 있습니다.")) { UMsg.ShowDialog(); }
 			}
 			else
 			{
-				if (e.KeyChar == (char)13)
+				if (e.KeyChar == (char)Keys.Enter)
 				{
 					funInbScanExe();
 				}
@@ -338,7 +338,7 @@ namespace TORRERIX.Inb{
 		private void txtItemBarcode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// Enter ends a scan. An empty field is ignored, so a stray Enter sends no request.
-			if(e.KeyValue == (char)13)
+			if(e.KeyValue == (int)Keys.Enter)
 			{
 				if (((TextBox)sender).Text != "")
 				{
@@ -604,7 +604,7 @@ namespace TORRERIX.Inb{
 		{
 			// Enter loads the work numbers for the shop code, then moves focus to the barcode
 			// field for scanning.
-			if ((int)e.KeyChar == 13 )
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				funGetWorkNo();
 				txtItemBarcode.Focus();

@@ -653,7 +653,7 @@ namespace TORRERIX.Out
 		{
 			// 13 is Enter, which the scanner sends after each code; an empty box is ignored so a
 			// stray Enter does not send a request.
-			if (e.KeyValue == 13) {
+			if (e.KeyValue == (int)Keys.Enter) {
 				if (((TextBox)sender).Text != "")
 				{
 					funScanConfirm();

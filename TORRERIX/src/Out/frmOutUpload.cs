@@ -470,8 +470,8 @@ namespace TORRERIX.Out
 
 		private void txtInvoiceNo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Key value 13 is Enter, which a scanner typically sends after the code.
-			if (e.KeyValue == 13)
+			// A scanner typically sends Enter after the code.
+			if (e.KeyValue == (int)Keys.Enter)
 			{
 				// Empty input is ignored here, so the empty-input message in funScanConfirm is not
 				// reached from this path.

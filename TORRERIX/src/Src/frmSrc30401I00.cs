@@ -37,8 +37,8 @@ namespace TORRERIX.Src
 
         private void txtItemBarcode_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyValue 13 is Enter. A scanner typically ends a scan with it.
-            if (e.KeyValue == (char)13)
+            // A scanner typically ends a scan with Enter.
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (((TextBox)sender).Text != "")
                 {

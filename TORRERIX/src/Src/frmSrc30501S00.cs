@@ -18,9 +18,9 @@ namespace TORRERIX.Src
 
         private void txtLocCd_KeyDown(object sender, KeyEventArgs e)
         {
-            // Only Enter (key value 13) acts. An empty location keeps focus here, so the barcode
+            // Only Enter acts. An empty location keeps focus here, so the barcode
             // step is not reached by Enter without one.
-            if (e.KeyValue != 13)
+            if (e.KeyValue != (int)Keys.Enter)
                 return;
 
             if (((TextBox)sender).Text != "")
@@ -32,7 +32,7 @@ namespace TORRERIX.Src
 
         private void txtItemBarcode_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue != 13)
+            if (e.KeyValue != (int)Keys.Enter)
                 return;
             
             if (((TextBox)sender).Text != "")

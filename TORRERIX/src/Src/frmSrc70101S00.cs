@@ -29,8 +29,8 @@ namespace TORRERIX.Src
         /// <param name="e"></param>
         private void txtItemBarcode_KeyDown(object sender, KeyEventArgs e)
         {
-            // 13 is the Enter key. An empty box skips the search but still refocuses.
-            if (e.KeyValue == 13)
+            // An empty box skips the search but still refocuses.
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (((TextBox)sender).Text != "")
                 {

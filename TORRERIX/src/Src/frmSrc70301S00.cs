@@ -116,9 +116,8 @@ namespace TORRERIX.Src
 		/// <param name="e"></param>
 		private void txtItemBarcode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Key value 13 is Enter. Selecting the text afterwards lets the next scan overwrite
-			// it.
-			if(e.KeyValue == 13)
+			// Selecting the text afterwards lets the next scan overwrite it.
+			if(e.KeyValue == (int)Keys.Enter)
 			{
 				if(((TextBox)sender).Text != "")
 				{

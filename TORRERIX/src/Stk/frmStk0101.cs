@@ -506,7 +506,7 @@ namespace TORRERIX.Stk
 		private void txtRouteId_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// Enter with a non-empty value moves on to the order field; an empty Enter is ignored.
-			if (e.KeyValue == 13)
+			if (e.KeyValue == (int)Keys.Enter)
 			{
 				if (((TextBox)sender).Text != "")
 				{
@@ -518,7 +518,7 @@ namespace TORRERIX.Stk
 
 		private void txtOrderNo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyValue == 13)
+			if (e.KeyValue == (int)Keys.Enter)
 			{
 				// Enter on an order number queries straight away so the item list appears after
 				// the scan.
@@ -537,7 +537,7 @@ namespace TORRERIX.Stk
 		private void txtItemBarcode_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			// Enter일경우 기번검증
-			if (e.KeyChar == 13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
                 funConfirmTake();
 			}

@@ -48,7 +48,7 @@ namespace TORRERIX.Stk
         private void txtSerialNo_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Enter일경우 기번저장
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 funConfirmTake();
             }

@@ -64,8 +64,7 @@ namespace TORRERIX.Stk
 
 		private void txtFromLocCd_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Key value 13 is Enter.
-			if (e.KeyValue == 13)
+			if (e.KeyValue == (int)Keys.Enter)
 			{
 				if (((TextBox)sender).Text != "")
 				{
@@ -381,7 +380,7 @@ namespace TORRERIX.Stk
 		/// </summary>
 		private void txtLocCd_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyValue == 13)
+			if (e.KeyValue == (int)Keys.Enter)
 			{
 				funStkMoveExe();
 			}

@@ -572,7 +572,7 @@ namespace TORRERIX.Stk
         {
             // Enter from the scanner or keypad starts the search; focus returns to the location so
             // the next scan replaces it.
-            if (e.KeyValue == (char)13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (((TextBox)sender).Text != "")
                 {
@@ -589,7 +589,7 @@ namespace TORRERIX.Stk
         {
             // Enter on a non-empty job number only moves focus to the location; nothing is queried
             // yet.
-            if (e.KeyValue == (char)13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (((TextBox)sender).Text != "")
                 {

@@ -76,7 +76,7 @@ namespace TORRERIX.Stk
 
 
 			/// Enter
-			if (e.KeyValue == 13)
+			if (e.KeyValue == (int)Keys.Enter)
 			{
 
 				/// Loc 값이 NULL 이면 리턴

@@ -53,7 +53,7 @@ namespace TORRERIX.Stk
 
         private void txtItemBarcode_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (((TextBox)sender).Text != "")
                 {
@@ -488,9 +488,9 @@ namespace TORRERIX.Stk
 
             // Only digits, Backspace and Enter get through, so a sign or decimal point cannot be
             // typed. Enter submits the move directly.
-            if (char.IsDigit(e.KeyChar) || e.KeyChar == Convert.ToInt32(Keys.Back) || e.KeyChar == 13)
+            if (char.IsDigit(e.KeyChar) || e.KeyChar == Convert.ToInt32(Keys.Back) || e.KeyChar == (char)Keys.Enter)
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     this.funStkMoveExe();
                 }
@@ -508,7 +508,7 @@ namespace TORRERIX.Stk
 
         private void txtFromLoc_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 // With an empty source location, Enter leaves focus where it is.
                 if (((TextBox)sender).Text != "")
@@ -520,7 +520,7 @@ namespace TORRERIX.Stk
 
         private void txtToLoc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtEaQty.Focus();
                 txtEaQty.SelectAll();
