@@ -236,7 +236,7 @@ namespace TORRERIX.Common
             // memory.
             using(FileStream file = new FileStream(_sFileName, FileMode.Create, FileAccess.Write))
 			{
-                TextWriter writter = new StreamWriter(file);
+                TextWriter writer = new StreamWriter(file);
                 for (int i = 0; i < _sectionsArr.Count; i++)
 				{
 					// A first section with an empty name, as read from keys before any header, is
@@ -244,7 +244,7 @@ namespace TORRERIX.Common
 					if( i > 0 || ((string)_sectionsArr[i]) != "")
 					{
 						string strSection = String.Format("[{0}]", _sectionsArr[i]);
-                        writter.WriteLine(strSection);
+                        writer.WriteLine(strSection);
 					}
 					if(((ArrayList)_keysArr[i]).Count == 0)
 						continue;
@@ -254,10 +254,10 @@ namespace TORRERIX.Common
 						string strKey = (string)((ArrayList)_keysArr[i])[j];
 					    string strValue = (string)((ArrayList)_valuesArr[i])[j];
                         string sLine = String.Format("{0}{1}{2}", strKey, strKey == "" ? "" : "=",strValue);
-                        writter.WriteLine(sLine);
+                        writer.WriteLine(sLine);
 					}
 				}
-				writter.Close();
+				writer.Close();
             }
 		}
 	

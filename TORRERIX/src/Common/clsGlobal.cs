@@ -29,7 +29,7 @@ namespace TORRERIX.Common
 
         // Sound 사용을 위한 DllImport 함수
         [DllImport("coredll.dll", EntryPoint = "sndPlaySoundW")]
-        public static extern int SndPlaySound(string soundFilem, SoundFlags flags);
+        public static extern int SndPlaySound(string soundFile, SoundFlags flags);
 
         // Scanner Hardware Scan을 위한 DllImport 함수
         [DllImport("coredll.dll")]

@@ -385,9 +385,9 @@ namespace TORRERIX.Inb{
 				txtEaQty.Focus();
 				txtEaQty.SelectAll();
 			}
-			catch (System.Exception emg)
+			catch (System.Exception ex)
 			{
-				using(UMsg = new MessageBox(false ,emg.Message.ToString() ))
+				using(UMsg = new MessageBox(false ,ex.Message.ToString() ))
 				{
 					UMsg.ShowDialog();
 				}

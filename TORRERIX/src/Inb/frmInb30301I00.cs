@@ -495,7 +495,7 @@ namespace TORRERIX.Inb
 		private bool funSearchList(string as_systemID, string as_sqlID, params string[] as_params)
 		{
 			
-			using(frmXML form1 = new frmXML())
+			using(frmXML objXML = new frmXML())
 			{
 				int    _i1          = 0 ;
 				string _BarItem     = "";
@@ -509,7 +509,7 @@ namespace TORRERIX.Inb
 
 				string[,] arrayItem ;
 
-				form1.Call(clsGlobal._addrXML,
+				objXML.Call(clsGlobal._addrXML,
 						   @"compression=false&request=" 
 						 + "<request><systemId>" + as_systemID
 						 + @"</systemId>"
@@ -523,18 +523,18 @@ namespace TORRERIX.Inb
 						 + "</parameterList>"
 						 + "</request>", "전송중...");
 
-				if(form1.RasError) {
+				if(objXML.RasError) {
 					return false;
 				}			
 				
 					
-				if(form1.ResultXML == null) {
+				if(objXML.ResultXML == null) {
 					return false;
 				}
 
 					// The number of data rows after the row at index 0. A value of 1 skips
 					// de-duplication and forces _arrayCol to 1, so every row is listed.
-					_iRowPosition = form1.ResultXML.GetLength(1)-1;
+					_iRowPosition = objXML.ResultXML.GetLength(1)-1;
 
 			
 					//---------------------------
@@ -558,14 +558,14 @@ namespace TORRERIX.Inb
 							// Row 0 of ResultXML is skipped here and in the fill loop below, so
 							// data rows start at index 1. Column 4 is compared here and later
 							// against clsGlobal._RowItemCD, matching _lST_ITEM_CD.
-							_BarItem = form1.ResultXML[4,_i1+1].Trim();
+							_BarItem = objXML.ResultXML[4,_i1+1].Trim();
 
 							// Only a change from the previous row's code starts a new entry, so
 							// codes count as distinct only when equal codes arrive on adjacent
 							// rows.
 							if(cds != _BarItem) {
 								arrayItem[0,_arrayCol] = _BarItem;
-								arrayItem[1,_arrayCol] = form1.ResultXML[1,_i1+1];
+								arrayItem[1,_arrayCol] = objXML.ResultXML[1,_i1+1];
 								cds = _BarItem;
 								_arrayCol++;
 							}
@@ -584,9 +584,9 @@ namespace TORRERIX.Inb
 							//----------------------------------
 							// Screen Open
 							//----------------------------------
-							using(TORRERIX.Common.frmItemSrcResult form3 = new TORRERIX.Common.frmItemSrcResult(arrayItem, _arrayCol, _arrayRow))
+							using(TORRERIX.Common.frmItemSrcResult frmResult = new TORRERIX.Common.frmItemSrcResult(arrayItem, _arrayCol, _arrayRow))
 							{
-								form3.ShowDialog();
+								frmResult.ShowDialog();
 							}
 
 							if(clsGlobal._RowItemCD=="")
@@ -618,8 +618,8 @@ namespace TORRERIX.Inb
 					//---------------------------
 					// 입고일자
 					//---------------------------
-					_arrayCol1 = form1.ResultXML.GetLength(1);
-					_arrayRow  = form1.ResultXML.GetLength(0);
+					_arrayCol1 = objXML.ResultXML.GetLength(1);
+					_arrayRow  = objXML.ResultXML.GetLength(0);
 					_arrayPos  = 0;
 					// Sized by the column count of ResultXML, so each list item gets one subitem
 					// per returned column in returned order; the _lST_ constants depend on that
@@ -632,12 +632,12 @@ namespace TORRERIX.Inb
 						// picked code are listed.
 						if(_arrayCol > 1) 
 						{
-							if(form1.ResultXML[4,_i1].Trim() == clsGlobal._RowItemCD)
+							if(objXML.ResultXML[4,_i1].Trim() == clsGlobal._RowItemCD)
 							{
 								for(int _i2=0; _i2<_arrayRow; _i2++)
 								{
 									
-									_arrayData[_arrayPos] = form1.ResultXML[_i2,_i1];
+									_arrayData[_arrayPos] = objXML.ResultXML[_i2,_i1];
 									_arrayPos++;
 								}
 
@@ -651,7 +651,7 @@ namespace TORRERIX.Inb
 							for(int _i2=0; _i2<_arrayRow;_i2++)
 							{
 								
-								_arrayData[_arrayPos] = form1.ResultXML[_i2,_i1];
+								_arrayData[_arrayPos] = objXML.ResultXML[_i2,_i1];
 								_arrayPos++;
 							}
 
@@ -875,9 +875,9 @@ namespace TORRERIX.Inb
 
 		private string[] funINB30301I00_P01(string as_systemID, string as_sqlID, params string[] as_params)
 		{
-			using(frmXML form1 = new frmXML())
+			using(frmXML objXML = new frmXML())
 			{
-				form1.Call( clsGlobal._addrXML,
+				objXML.Call( clsGlobal._addrXML,
 							@"compression=false&request="
 							 + "<request><systemId>" + as_systemID
 							 + @"</systemId>"
@@ -895,12 +895,12 @@ namespace TORRERIX.Inb
 							 + "</request>", 
 							"전송중...");
 
-				if(form1.RasError)
+				if(objXML.RasError)
 				{
 					return null;
 				}			
 
-				if(form1.ResultXML == null)
+				if(objXML.ResultXML == null)
 				{
 					return null;
 				}
@@ -908,28 +908,28 @@ namespace TORRERIX.Inb
 				//--------------
 				// result data 
 				//--------------
-				int icRow 		    = form1.ResultXML.GetLength(0);
+				int icRow 		    = objXML.ResultXML.GetLength(0);
 				// With fewer than three rows, a matching O_MSG name would write past the array
 				// end; with more, the unused slots stay null.
 				string[] _arrayData = new string[icRow];
-				string seArg        = "";
+				string strTag        = "";
 				int    i1           = 0;
 
 				while(icRow > i1)
 				{
-					seArg = form1.ResultXML[i1, 0];
+					strTag = objXML.ResultXML[i1, 0];
 
-					if(seArg == "O_MSG1")
+					if(strTag == "O_MSG1")
 					{
-						_arrayData[0] = form1.ResultXML[i1, 1];
+						_arrayData[0] = objXML.ResultXML[i1, 1];
 					}
-					else if(seArg == "O_MSG2")
+					else if(strTag == "O_MSG2")
 					{
-						_arrayData[1] = form1.ResultXML[i1, 1];
+						_arrayData[1] = objXML.ResultXML[i1, 1];
 					}
-					else if(seArg == "O_MSG3")
+					else if(strTag == "O_MSG3")
 					{
-						_arrayData[2] = form1.ResultXML[i1, 1];						
+						_arrayData[2] = objXML.ResultXML[i1, 1];						
 					}
 					i1++;
 				}

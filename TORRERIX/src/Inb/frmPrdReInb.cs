@@ -517,7 +517,7 @@ namespace TORRERIX.Inb
 				int cnt; 
 				string[] arr_rtn;
 
-				string N_WORK_STS = "";
+				string strTag = "";
 				int ij;
 
 				xml.Call(
@@ -550,23 +550,23 @@ namespace TORRERIX.Inb
 
 				cnt = xml.ResultXML.GetLength(0);
 				arr_rtn = new string[cnt];
-				N_WORK_STS = "";
+				strTag = "";
 				
 
 				for(ij=0;ij<cnt;ij++)
 				{
 					// Column 0 holds the output name and column 1 its value. A name that is never
 					// returned leaves its slot null.
-					N_WORK_STS = xml.ResultXML[ij,0];
-					if(N_WORK_STS == "O_MSG1")						// 결과1
+					strTag = xml.ResultXML[ij,0];
+					if(strTag == "O_MSG1")						// 결과1
 					{
 						arr_rtn[0] = xml.ResultXML[ij,1];	//오류코드
 					}
-					else if(N_WORK_STS == "O_MSG2")					// 결과2
+					else if(strTag == "O_MSG2")					// 결과2
 					{
 						arr_rtn[1] = xml.ResultXML[ij,1];	//오류메시지
 					}
-					else if(N_WORK_STS == "O_MSG3")					// 결과3
+					else if(strTag == "O_MSG3")					// 결과3
 					{
 						arr_rtn[2] = xml.ResultXML[ij,1];	//작업건수
 					}

@@ -109,25 +109,25 @@ namespace TORRERIX.Src
                 // A GetLength(1) of 4 gives 3 items in columns 1 to 3. Rows hold the fields: 0
                 // code, 1 name, 2 pack quantity, up to 6.
                 int ColCount=frmX.ResultXML.GetLength(1)-1;
-                int colnumspin = 2;
+                int columnCount = 2;
 
                 // With several items, only the code and name rows are copied, shifted one column
                 // left so the picker list starts at 0.
                 if (ColCount > 1)
                 {
-                    string[,] ResultXML = new string[2, ColCount];
+                    string[,] itemList = new string[2, ColCount];
 
                     
 					for (int i = 0; i < ColCount; i++)
 					{
-						ResultXML[0, i] = frmX.ResultXML[0, i + 1];
-						ResultXML[1, i] = frmX.ResultXML[1, i + 1];
+						itemList[0, i] = frmX.ResultXML[0, i + 1];
+						itemList[1, i] = frmX.ResultXML[1, i + 1];
 					}
 
                     // Reset before the picker so that closing it without a choice leaves 0, which
                     // is read below as nothing selected.
                     clsGlobal._RowNumber = 0;
-                    using (frmItemSrcResult frm = new frmItemSrcResult(ResultXML, ColCount,colnumspin))
+                    using (frmItemSrcResult frm = new frmItemSrcResult(itemList, ColCount,columnCount))
                     {
                         frm.ShowDialog();
                     }

@@ -157,8 +157,8 @@ namespace TORRERIX.Src
 				// The converted value, not the raw scan, is what gets sent as P_BARCODE_ITEM.
 				nItemCd = clsCmnFunc.fnGetItemCdCANON(this.txtItemBarcode.Text);
 
-				bool nBoo = this.funSearchItem(clsGlobal._systemID, "SRC70301S00_S01", clsGlobal._centerCD, clsGlobal._custCD, nItemCd);
-				if(!nBoo)
+				bool blnFound = this.funSearchItem(clsGlobal._systemID, "SRC70301S00_S01", clsGlobal._centerCD, clsGlobal._custCD, nItemCd);
+				if(!blnFound)
 				{
 					using(MessageBox nMsg = new MessageBox(false, "대상자료가 없습니다."))
 					{

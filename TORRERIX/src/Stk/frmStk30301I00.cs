@@ -484,26 +484,26 @@ namespace TORRERIX.Stk
 
                 // Here dimension 0 holds output fields and each entry is a [name, value] pair read
                 // from columns 0 and 1.
-                int resultute = pobjXML.ResultXML.GetLength(0);
+                int resultCount = pobjXML.ResultXML.GetLength(0);
                 // The array length equals the field count, not three; names other than O_MSG1..3
                 // leave their slot null.
-                string[] arrResult = new string[resultute];
+                string[] arrResult = new string[resultCount];
 
-                string strDebugChk = "";
+                string strTag = "";
 
-                for (int ix = 0; resultute > ix; ix++)
+                for (int ix = 0; resultCount > ix; ix++)
                 {
-                    strDebugChk = pobjXML.ResultXML[ix, 0];
+                    strTag = pobjXML.ResultXML[ix, 0];
 
-                    if (strDebugChk == "O_MSG1")
+                    if (strTag == "O_MSG1")
                     {
                         arrResult[0] = pobjXML.ResultXML[ix, 1];
                     }
-                    else if (strDebugChk == "O_MSG2")
+                    else if (strTag == "O_MSG2")
                     {
                         arrResult[1] = pobjXML.ResultXML[ix, 1];
                     }
-                    else if (strDebugChk == "O_MSG3")
+                    else if (strTag == "O_MSG3")
                     {
                         arrResult[2] = pobjXML.ResultXML[ix, 1];
                     }

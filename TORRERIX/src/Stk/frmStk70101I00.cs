@@ -126,7 +126,7 @@ namespace TORRERIX.Stk
         /// </summary>
         private bool funSearchList(string as_systemID, string as_sqlID, params string[] as_params)
         {
-            frmXML frmSrc = new frmXML();
+            frmXML objXML = new frmXML();
 
             int length; //자료건수
             int columnCount; //항목건수
@@ -145,21 +145,21 @@ namespace TORRERIX.Stk
                 // Parameters are trimmed and XML-escaped, so characters like < or & in scanned
                 // text cannot break the request body. The system id and sql id are inserted as
                 // they are.
-                frmSrc.Call(clsGlobal._addrXML, "compression=false&request=<request><systemId>" + as_systemID + "</systemId><sqlId>" + as_sqlID + "</sqlId><parameterList><parameter><P_CENTER_CD>" + SecurityElement.Escape(as_params[0].Trim()) + "</P_CENTER_CD><P_CUST_CD>" + SecurityElement.Escape(as_params[1].Trim()) + "</P_CUST_CD><P_FROM_LOC_CD>" + SecurityElement.Escape(as_params[2].Trim()) + "</P_FROM_LOC_CD><P_BARCODE_ITEM>" + SecurityElement.Escape(as_params[3].Trim()) + "</P_BARCODE_ITEM></parameter></parameterList></request>", "전송중...");
+                objXML.Call(clsGlobal._addrXML, "compression=false&request=<request><systemId>" + as_systemID + "</systemId><sqlId>" + as_sqlID + "</sqlId><parameterList><parameter><P_CENTER_CD>" + SecurityElement.Escape(as_params[0].Trim()) + "</P_CENTER_CD><P_CUST_CD>" + SecurityElement.Escape(as_params[1].Trim()) + "</P_CUST_CD><P_FROM_LOC_CD>" + SecurityElement.Escape(as_params[2].Trim()) + "</P_FROM_LOC_CD><P_BARCODE_ITEM>" + SecurityElement.Escape(as_params[3].Trim()) + "</P_BARCODE_ITEM></parameter></parameterList></request>", "전송중...");
 
-                if (frmSrc.RasError)
+                if (objXML.RasError)
                 {
                     return false;
                 }
 
                 //# 검색결과가 없으면 return false
-                if (frmSrc.ResultXML == null)
+                if (objXML.ResultXML == null)
                 {
                     return false;
                 }
 
                 //# 검색결과 건수를 구한다.
-                length = frmSrc.ResultXML.GetLength(1) - 1;
+                length = objXML.ResultXML.GetLength(1) - 1;
 
                 //# 검색 결과 항목 건수
                 columnCount = 2;
@@ -176,22 +176,22 @@ namespace TORRERIX.Stk
 
                     //# 중복제거
                     //# 같은 상품코드 
-                    string[,] tres = new string[2, length];
+                    string[,] itemList = new string[2, length];
 
                     // Only consecutive rows with the same item code collapse into one entry.
                     // Equal values separated by another value stay as separate entries. Example:
                     // A, A, B, A gives j = 3.
                     for (i = 0; i < length; i++)
                     {
-                        temp = frmSrc.ResultXML[0, i + 1].Trim();
+                        temp = objXML.ResultXML[0, i + 1].Trim();
 
                         if (current != temp)
                         {
                             //# Item_CD
-                            tres[0, j] = temp;
+                            itemList[0, j] = temp;
 
                             //# Barcode_item
-                            tres[1, j] = frmSrc.ResultXML[4, i + 1];
+                            itemList[1, j] = objXML.ResultXML[4, i + 1];
                             current = temp;
                             j++;
                         }
@@ -202,7 +202,7 @@ namespace TORRERIX.Stk
                     clsGlobal._RowItemCD = "";
                     if (j > 1)
                     {
-                        using (frmItemSrcRst = new frmItemSrcResult(tres, j, columnCount))
+                        using (frmItemSrcRst = new frmItemSrcResult(itemList, j, columnCount))
                         {
                             frmItemSrcRst.ShowDialog();
                         }
@@ -229,9 +229,9 @@ namespace TORRERIX.Stk
                     }
 
                     // The picked item, or the one item all rows share, is shown from its first row.
-                    current = j > 1 ? clsGlobal._RowItemCD : tres[0, 0];
+                    current = j > 1 ? clsGlobal._RowItemCD : itemList[0, 0];
                     j = 1;
-                    while (frmSrc.ResultXML[0, j].Trim() != current)
+                    while (objXML.ResultXML[0, j].Trim() != current)
                     {
                         j++;
                     }
@@ -241,10 +241,10 @@ namespace TORRERIX.Stk
                     //# 검색 결과 건수가 1건
                     j = 1;
                 }
-                this.txtItemCd.Text = frmSrc.ResultXML[0, j];
-                this.txtItemNm.Text = frmSrc.ResultXML[3, j];
-                this.txtStdLoc.Text = frmSrc.ResultXML[2, j];
-                this.txtOriEaQty.Text = frmSrc.ResultXML[1, j];
+                this.txtItemCd.Text = objXML.ResultXML[0, j];
+                this.txtItemNm.Text = objXML.ResultXML[3, j];
+                this.txtStdLoc.Text = objXML.ResultXML[2, j];
+                this.txtOriEaQty.Text = objXML.ResultXML[1, j];
 
                 this.txtToLoc.Focus();
                 this.txtToLoc.SelectAll();
@@ -255,9 +255,9 @@ namespace TORRERIX.Stk
             {
                 // The request form is disposed on every path, including early returns and
                 // exceptions.
-                if (frmSrc != null)
+                if (objXML != null)
                 {
-                    frmSrc.Dispose();
+                    objXML.Dispose();
                 }
             }           
         }
@@ -420,7 +420,7 @@ namespace TORRERIX.Stk
 
         private string[] funSTK30101I00_P01(string as_systemID, string as_sqlID, params string[] as_params)
         {
-            frmXML frmSrc = new frmXML();
+            frmXML objXML = new frmXML();
 
             int length; //result row count
             string[] rtn;
@@ -430,22 +430,22 @@ namespace TORRERIX.Stk
 
             try
             {
-                frmSrc.Call(clsGlobal._addrXML, "compression=false&request=<request><systemId>" + as_systemID + "</systemId><sqlId>" + as_sqlID + "</sqlId><parameterList><parameter><P_CENTER_CD>" + SecurityElement.Escape(as_params[0]) + "</P_CENTER_CD><P_CUST_CD>" + SecurityElement.Escape(as_params[1]) + "</P_CUST_CD><P_ITEM_CD>" + SecurityElement.Escape(as_params[2]) + "</P_ITEM_CD><P_LOC_CD_FROM>" + SecurityElement.Escape(as_params[3]) + "</P_LOC_CD_FROM><P_LOC_CD_TO>" + SecurityElement.Escape(as_params[4]) + "</P_LOC_CD_TO><P_MOVE_QTY>" + SecurityElement.Escape(as_params[5]) + "</P_MOVE_QTY><P_USER_ID>" + SecurityElement.Escape(as_params[6]) + "</P_USER_ID></parameter></parameterList></request>", "전송중...");
+                objXML.Call(clsGlobal._addrXML, "compression=false&request=<request><systemId>" + as_systemID + "</systemId><sqlId>" + as_sqlID + "</sqlId><parameterList><parameter><P_CENTER_CD>" + SecurityElement.Escape(as_params[0]) + "</P_CENTER_CD><P_CUST_CD>" + SecurityElement.Escape(as_params[1]) + "</P_CUST_CD><P_ITEM_CD>" + SecurityElement.Escape(as_params[2]) + "</P_ITEM_CD><P_LOC_CD_FROM>" + SecurityElement.Escape(as_params[3]) + "</P_LOC_CD_FROM><P_LOC_CD_TO>" + SecurityElement.Escape(as_params[4]) + "</P_LOC_CD_TO><P_MOVE_QTY>" + SecurityElement.Escape(as_params[5]) + "</P_MOVE_QTY><P_USER_ID>" + SecurityElement.Escape(as_params[6]) + "</P_USER_ID></parameter></parameterList></request>", "전송중...");
 
-                if (frmSrc.RasError)
+                if (objXML.RasError)
                 {
                     return null;
                 }
 
                 //# 검색결과가 없으면 return null
-                if (frmSrc.ResultXML == null)
+                if (objXML.ResultXML == null)
                 {
                     return null;
                 }
 
                 // Unlike the lookup, the first index here is the row. Column 0 holds the output
                 // name and column 1 its value.
-                length = frmSrc.ResultXML.GetLength(0);
+                length = objXML.ResultXML.GetLength(0);
                 rtn = new string[length];
 
                 sGubun = "";
@@ -454,19 +454,19 @@ namespace TORRERIX.Stk
                 // slot 1, O_MSG3 to slot 2. A name that is missing leaves its slot null.
                 for (i = 0; length > i; i++)
                 {
-                    sGubun = frmSrc.ResultXML[i, 0];
+                    sGubun = objXML.ResultXML[i, 0];
 
                     if (sGubun == "O_MSG1")
                     {
-                        rtn[0] = frmSrc.ResultXML[i, 1];
+                        rtn[0] = objXML.ResultXML[i, 1];
                     }
                     else if (sGubun == "O_MSG2")
                     {
-                        rtn[1] = frmSrc.ResultXML[i, 1];
+                        rtn[1] = objXML.ResultXML[i, 1];
                     }
                     else if (sGubun == "O_MSG3")
                     {
-                        rtn[2] = frmSrc.ResultXML[i, 1];
+                        rtn[2] = objXML.ResultXML[i, 1];
                     }
                 }
 
@@ -474,9 +474,9 @@ namespace TORRERIX.Stk
             }
             finally
             {
-                if (frmSrc != null)
+                if (objXML != null)
                 {
-                    frmSrc.Dispose();
+                    objXML.Dispose();
                 }
             }
             
