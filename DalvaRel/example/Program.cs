@@ -24,7 +24,7 @@ namespace ScanExample
                 Console.WriteLine("스캐너를 열 수 없습니다.");
                 return 1;
             }
-            Console.WriteLine("Revision: " + scanner.ScanGetRevision().TrimEnd('\0'));
+            Console.WriteLine("Revision: " + scanner.ScanGetRevision());
 
             while (scanner.ScanRead())
             {

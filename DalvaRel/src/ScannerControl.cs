@@ -198,7 +198,7 @@ namespace DalvaRel
 
             KScanGetRevision(byVersion);
             // The text ends at the first null; the rest of the buffer is not part of it.
-            strVersion = System.Text.Encoding.Default.GetString(byVersion, 0, 2048).Split('\0')[0];
+            strVersion = System.Text.Encoding.Default.GetString(byVersion, 0, byVersion.Length).Split('\0')[0];
 
             return strVersion;
         }

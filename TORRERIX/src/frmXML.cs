@@ -27,7 +27,7 @@ namespace TORRERIX
         private string _datasend = "";
         private System.Threading.Thread _thread = null;
         private System.Threading.Timer _timer = null;
-        private int _dueTime = 50000;
+        private int _dueTime = TORRERIX.Common.clsGlobal._dueTime;
         private string[,] _resultXML = null;
         private bool _rasError = false;	   
 
@@ -120,7 +120,6 @@ namespace TORRERIX
             base.OnLoad(e);
             // Centres horizontally only; the vertical position is fixed at 155.
             int hSize = (Screen.PrimaryScreen.Bounds.Width - this.Width) / 2;
-            int vSize = (Screen.PrimaryScreen.Bounds.Height - this.Height) / 2;
             this.Left = hSize;
             this.Top = 155;
 
@@ -167,11 +166,9 @@ namespace TORRERIX
                 _resultXML = null;
                 // Arms a one-shot abort after _dueTime ms (50 s). It is re-armed before
                 // GetResponse, so each phase gets the full time from when it starts.
-                _timer.Change(_dueTime, -1);
-                StringBuilder bData = new StringBuilder();
-                bData.Append(_datasend);
+                _timer.Change(_dueTime, Timeout.Infinite);
                 Encoding encoding = Encoding.UTF8;
-                Byte[] buffer = encoding.GetBytes(bData.ToString());
+                Byte[] buffer = encoding.GetBytes(_datasend);
                 HttpWebRequest xmlReq = (HttpWebRequest)WebRequest.Create(_URL);
                 xmlReq.Headers.Add("apikey: YOUR_API_KEY");
                 xmlReq.Method = "POST";
@@ -180,7 +177,7 @@ namespace TORRERIX
                 Stream sout = xmlReq.GetRequestStream();
                 sout.Write(buffer, 0, buffer.Length);
                 sout.Close();
-                _timer.Change(_dueTime, -1);
+                _timer.Change(_dueTime, Timeout.Infinite);
                 ws = (HttpWebResponse)xmlReq.GetResponse();
                 Stream stream = ws.GetResponseStream();
                 sr = new StreamReader(stream, Encoding.UTF8);
@@ -192,8 +189,8 @@ namespace TORRERIX
                 xml.XmlResolver = null;
                 xml.Load(sr);
 
-                XmlNode sucess = xml.SelectSingleNode("success");
-                if (sucess != null)
+                XmlNode success = xml.SelectSingleNode("success");
+                if (success != null)
                 {
                     XmlNode nodeC = xml.SelectSingleNode("success/Collection");
                     XmlNode nodeH = xml.SelectSingleNode("success/Collection/Map");
