@@ -472,8 +472,7 @@ namespace TORRERIX.Inb
         //상품바코드
         private void txtItemBarcode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // A scanner sends Enter after the barcode. An empty field is
-            // ignored here.
+            // A scanner sends Enter after the barcode. An empty field is ignored here.
             if (e.KeyValue == (int)Keys.Enter)
             {
                 if (((TextBox)sender).Text != "")

@@ -415,7 +415,7 @@ namespace TORRERIX.Inb
 		#region KeyDown
 		private void txtItemBarcode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// 13 is Enter. A scanner ending its read with Enter starts the lookup straight away.
+			// A scanner ending its read with Enter starts the lookup straight away.
 			if(e.KeyValue == (int)Keys.Enter)
 			{
 				if(((TextBox)sender).Text != "")

@@ -651,7 +651,7 @@ namespace TORRERIX.Out
 
 		private void txtInvoiceNo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// 13 is Enter, which the scanner sends after each code; an empty box is ignored so a
+			// The scanner sends Enter after each code; an empty box is ignored so a
 			// stray Enter does not send a request.
 			if (e.KeyValue == (int)Keys.Enter) {
 				if (((TextBox)sender).Text != "")
